@@ -184,7 +184,7 @@ namespace System.Data.SqlClient
 
     public sealed class SqlParameter : DbParameter
     {
-        public SqlParameter() { ParameterName = ""; SourceColumn = ""; SourceVersion = DataRowVersion.Current; }
+        public SqlParameter() { ParameterName = ""; SourceColumn = ""; SourceVersion = DataRowVersion.Current; Direction = ParameterDirection.Input; }
         public SqlParameter(string parameterName, object value) : this() { ParameterName = parameterName; Value = value; }
         public SqlParameter(string parameterName, SqlDbType dbType) : this() { ParameterName = parameterName; SqlDbType = dbType; }
         public SqlParameter(string parameterName, SqlDbType dbType, int size) : this(parameterName, dbType) { Size = size; }
