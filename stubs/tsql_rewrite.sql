@@ -3,6 +3,7 @@
 --   SELECT TOP n ...            -> SELECT ... LIMIT n   (also inside a parenthesised subquery)
 --   CONVERT(nvarchar, x, 120)   -> x as a 'yyyy-MM-dd HH:mm:ss' string
 --   'literal' + x / x + 'literal' -> '||' (string concatenation)
+--   ...)UPDATE ...               -> ...); UPDATE ...  (T-SQL batches need no separator between statements)
 DELIMITER //
 CREATE OR REPLACE FUNCTION tsql_rewrite(t LONGTEXT) RETURNS LONGTEXT DETERMINISTIC
 BEGIN
@@ -12,6 +13,7 @@ BEGIN
   SET r = REGEXP_REPLACE(r, '(?i)CONVERT\\s*\\(\\s*n?varchar\\s*(\\(\\s*\\d+\\s*\\))?\\s*,\\s*([^,()]+?)\\s*,\\s*120\\s*\\)', 'DATE_FORMAT(\\2,''%Y-%m-%d %H:%i:%s'')');
   SET r = REGEXP_REPLACE(r, '(''(?:[^'']|'''')*'')\\s*\\+\\s*', '\\1 || ');
   SET r = REGEXP_REPLACE(r, '\\s*\\+\\s*(''(?:[^'']|'''')*'')', ' || \\1');
+  SET r = REGEXP_REPLACE(r, '(?i)\\)\\s*(?=(UPDATE|INSERT|DELETE)\\s)', '); ');
   RETURN r;
 END //
 DELIMITER ;
