@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -64,6 +65,30 @@ namespace UI.FrmCK
             if (ColumnHeadersVisible)
             {
                 Invalidate(new Rectangle(0, 0, ClientSize.Width, ColumnHeadersHeight));
+            }
+        }
+
+        /// <summary>
+        /// 绑定数据时 Rows.RemoveAt 删除所绑定的数据行（与 .NET 相同；Mono 只删表格行，表格与数据脱节）
+        /// </summary>
+        protected override DataGridViewRowCollection CreateRowsInstance()
+        {
+            return new BoundRowCollection(this);
+        }
+
+        private class BoundRowCollection : DataGridViewRowCollection
+        {
+            public BoundRowCollection(DataGridView dataGridView) : base(dataGridView) { }
+
+            public override void RemoveAt(int index)
+            {
+                DataRowView item = this[index].DataBoundItem as DataRowView;
+                if (item != null)
+                {
+                    item.Delete();
+                    return;
+                }
+                base.RemoveAt(index);
             }
         }
 
