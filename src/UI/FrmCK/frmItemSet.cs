@@ -69,7 +69,7 @@ namespace UI.FrmCK
 
             // Keeps pagemodel in step with the toolbar boxes, so callers that change
             // tsPageIndex.Text must do it before calling ClearText.
-            pagemodel.PageSize = int.Parse(tsPageSize.Text);
+            pagemodel.PageSize = tsPageSize.Text == "所有数据" ? 0 : int.Parse(tsPageSize.Text);
             pagemodel.PageIndex = int.Parse(tsPageIndex.Text);
         }
 

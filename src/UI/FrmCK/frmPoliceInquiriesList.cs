@@ -27,8 +27,9 @@ namespace UI.FrmCK
             InitializeComponent();
             flag = true;
             // The worker is started after InitializeComponent, so the first DataBind already finds
-            // the grid and checkboxes created.
+            // the grid and checkboxes created. As a background thread it ends with the program.
             thread = new Thread(new ThreadStart(threadProc));
+            thread.IsBackground = true;
             thread.Start();
         }
         #region 刷新数据
@@ -79,9 +80,10 @@ namespace UI.FrmCK
         }
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Clearing the flag ends the loop after its current sleep, and Join waits for that
-            // before the form closes.
+            // Clearing the flag ends the loop; Abort wakes it from its sleep, and Join waits for
+            // that before the form closes.
             flag = false;
+            thread.Abort();
             thread.Join();
         }
         #endregion

@@ -727,9 +727,11 @@ namespace UI.FrmCK
             {
                 txtNormNo.Focus();
                 // Moving the current cell to the first row and then the last commits any pending
-                // check-box edit into the bound DataTable before the DataSet is saved.
+                // check-box edit into the bound DataTable before the DataSet is saved; ending the
+                // current edit also commits it when the page holds a single row.
                 dgvTable.CurrentCell = dgvTable[2, 0];
                 dgvTable.CurrentCell = dgvTable[2, dgvTable.Rows.Count - 1];
+                BindingContext[dgvTable.DataSource].EndCurrentEdit();
                 DialogResult result = commonbase.MessageBoxShowOK("确定要审核当前数据吗？");
                 if (result == DialogResult.Yes)
                 {
@@ -1140,10 +1142,9 @@ namespace UI.FrmCK
                 int iColumn = e.ColumnIndex;
                 if (this.dgvTable.Columns[iColumn].HeaderText == "审核")
                 {
-                    // A non-administrator account may toggle only range-1 rows here, while the
-                    // select-all box above does the opposite and touches only rows whose range is
-                    // not 1.
-                    if (!bAdmit && dgvTable.Rows[iRow].Cells["iNormRange"].Value.ToString() != "1")
+                    // A non-administrator account may not toggle range-1 rows, the same rows the
+                    // select-all box above leaves alone.
+                    if (!bAdmit && dgvTable.Rows[iRow].Cells["iNormRange"].Value.ToString() == "1")
                         return;
                     if (dgvTable.Rows[iRow].Cells["cCheckName"].Value.ToString() == "")
                     {
