@@ -1,6 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Windows.Forms;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using NPOI.SS.Util;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 
 namespace Common
 {
@@ -204,15 +211,127 @@ namespace Common
         #endregion
 
         #region 导出Excel
-        // 导出Excel与打印一起提供（NPOI 的 HSSF 写 .xls）。
+        /// <summary>
+        /// 把表格显示的内容（可见列、按显示顺序的行）写入 .xls：第一行标题，然后列标题和各行；title 也是工作表名
+        /// </summary>
         public void ExportExcel(string title, string fileName, DataGridView dgv)
         {
-            throw new NotImplementedException("导出Excel尚未提供。");
+            WriteExcel(title, new string[] { title }, fileName, dgv, 1);
         }
 
+        /// <summary>
+        /// 同上，前三行为公司名称、标题、副标题；headerRows 为 2 时写两层列标题（上层是几列共同的 ToolTipText，见 frmCheckReport）
+        /// </summary>
         public void ExportExcel(string companyName, string title, string subTitle, string fileName, DataGridView dgv, int headerRows)
         {
-            throw new NotImplementedException("导出Excel尚未提供。");
+            WriteExcel(title, new string[] { companyName, title, subTitle }, fileName, dgv, headerRows);
+        }
+
+        private void WriteExcel(string sheetName, string[] titles, string fileName, DataGridView dgv, int headerRows)
+        {
+            List<DataGridViewColumn> columns = DataGridViewPrinter.GetVisibleColumns(dgv);
+            string[] groups = headerRows > 1 ? DataGridViewPrinter.GetGroupCaptions(columns) : null;
+            HSSFWorkbook workbook = new HSSFWorkbook();
+            ISheet sheet = workbook.CreateSheet(WorkbookUtil.CreateSafeSheetName(sheetName));
+            ICellStyle titleStyle = CreateStyle(workbook, 14, false);
+            ICellStyle headerStyle = CreateStyle(workbook, 10, true);
+            ICellStyle cellStyle = workbook.CreateCellStyle();
+            cellStyle.BorderLeft = cellStyle.BorderRight = cellStyle.BorderTop = cellStyle.BorderBottom = BorderStyle.Thin;
+            int lastColumn = Math.Max(0, columns.Count - 1);
+            int r = 0;
+            foreach (string title in titles)
+            {
+                SetCell(sheet, r, 0, title, titleStyle);
+                if (lastColumn > 0)
+                {
+                    sheet.AddMergedRegion(new CellRangeAddress(r, r, 0, lastColumn));
+                }
+                r++;
+            }
+            // 列标题
+            for (int c = 0; c < columns.Count; c++)
+            {
+                sheet.SetColumnWidth(c, Math.Min(255, columns[c].Width / 7 + 2) * 256);
+                if (groups == null)
+                {
+                    SetCell(sheet, r, c, columns[c].HeaderText, headerStyle);
+                }
+                else if (groups[c] == null)
+                {
+                    SetCell(sheet, r, c, columns[c].HeaderText, headerStyle);
+                    SetCell(sheet, r + 1, c, "", headerStyle);
+                    sheet.AddMergedRegion(new CellRangeAddress(r, r + 1, c, c));
+                }
+                else
+                {
+                    SetCell(sheet, r, c, c > 0 && groups[c - 1] == groups[c] ? "" : groups[c], headerStyle);
+                    SetCell(sheet, r + 1, c, columns[c].HeaderText, headerStyle);
+                    if (c > 0 && groups[c - 1] == groups[c] && (c + 1 == columns.Count || groups[c + 1] != groups[c]))
+                    {
+                        int first = c;
+                        while (first > 0 && groups[first - 1] == groups[c])
+                        {
+                            first--;
+                        }
+                        sheet.AddMergedRegion(new CellRangeAddress(r, r, first, c));
+                    }
+                }
+            }
+            r += groups == null ? 1 : 2;
+            // 各行（含小计、合计行）
+            foreach (DataGridViewRow row in dgv.Rows)
+            {
+                if (!row.Visible || row.IsNewRow)
+                {
+                    continue;
+                }
+                for (int c = 0; c < columns.Count; c++)
+                {
+                    DataGridViewCell cell = row.Cells[columns[c].Index];
+                    object value = cell.Value;
+                    if (value is int || value is long || value is short || value is decimal || value is double || value is float)
+                    {
+                        SetCell(sheet, r, c, null, cellStyle).SetCellValue(Convert.ToDouble(value));
+                    }
+                    else
+                    {
+                        SetCell(sheet, r, c, DataGridViewPrinter.GetCellText(cell), cellStyle);
+                    }
+                }
+                r++;
+            }
+            using (FileStream fs = new FileStream(fileName, FileMode.Create, FileAccess.Write))
+            {
+                workbook.Write(fs);
+            }
+        }
+
+        private static ICellStyle CreateStyle(HSSFWorkbook workbook, short points, bool border)
+        {
+            IFont font = workbook.CreateFont();
+            font.FontHeightInPoints = points;
+            font.IsBold = true;
+            ICellStyle style = workbook.CreateCellStyle();
+            style.SetFont(font);
+            style.Alignment = HorizontalAlignment.Center;
+            style.VerticalAlignment = VerticalAlignment.Center;
+            if (border)
+            {
+                style.BorderLeft = style.BorderRight = style.BorderTop = style.BorderBottom = BorderStyle.Thin;
+            }
+            return style;
+        }
+
+        private static ICell SetCell(ISheet sheet, int rowIndex, int columnIndex, string text, ICellStyle style)
+        {
+            IRow row = sheet.GetRow(rowIndex) ?? sheet.CreateRow(rowIndex);
+            ICell cell = row.CreateCell(columnIndex);
+            cell.CellStyle = style;
+            if (text != null)
+            {
+                cell.SetCellValue(text);
+            }
+            return cell;
         }
         #endregion
     }

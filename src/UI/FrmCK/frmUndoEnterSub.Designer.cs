@@ -450,6 +450,7 @@ namespace UI.FrmCK
             this.txtNorm.ReadOnly = true;
             this.txtNorm.Size = new System.Drawing.Size(365, 21);
             this.txtNorm.TabIndex = 100;
+            this.MyPrintDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.MyPrintDocument_PrintPage);
             // 
             // dgvTable
             // 

@@ -1,17 +1,28 @@
+using System;
 using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
+using UI.Control;
 
 namespace UI.FrmPublic
 {
     /// <summary>
-    /// 单据报表预览（随打印一起提供）
+    /// 单据报表预览：嵌入的报表 RptViewerName 及其参数，按页面设置排版
     /// </summary>
     public class frmPrintReport : Form
     {
+        private ReportViewer rptViewer;
+
         public frmPrintReport()
         {
             Text = "打印预览";
+            Size = new System.Drawing.Size(900, 750);   // 调用方设为最大化；窗口管理器不支持最大化时也够看一页
+            RptReportName = "入库单";
         }
 
+        /// <summary>
+        /// 页面设置的报表名称；调用的窗体不设置，三种单据都用“入库单”（与 ReportPrint 相同）
+        /// </summary>
+        public string RptReportName { get; set; }
         /// <summary>
         /// 嵌入的报表，如 FrmPublic.Report.CK.rptWarehousingEntry.rdlc
         /// </summary>
@@ -22,5 +33,17 @@ namespace UI.FrmPublic
         public int len { get; set; }
         public string[] RptParmsName { get; set; }
         public object[] RptParmsValue { get; set; }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            rptViewer = new ReportViewer();
+            rptViewer.Dock = DockStyle.Fill;
+            Controls.Add(rptViewer);
+            rptViewer.LocalReport.ReportEmbeddedResource = "UI." + RptViewerName;
+            rptViewer.LocalReport.SetParameters(ReportPrint.GetReportParameters(len, RptParmsName, RptParmsValue));
+            rptViewer.SetPageSettings(frmPageSettings.GetPageSettings(RptReportName));
+            rptViewer.RefreshReport();
+            base.OnLoad(e);
+        }
     }
 }
