@@ -79,7 +79,7 @@ namespace UI.FrmCK
             //绑定类型 
             sWhere = " AND iNormRange IN (1)";
             dsType = bllVarietyNorm.GetListVarietyNorm(sWhere);
-            dvType = dsType.Tables[0].DefaultView;
+            dvType = new DataView(dsType.Tables[0]);
             // The three filters keep codes of length 3, 7 and 10 for type, variety and norm, and
             // later prefix checks rely on these lengths.
             dvType.RowFilter = "len(cNormNo)=3";
@@ -90,7 +90,7 @@ namespace UI.FrmCK
             //绑定品名 
             sWhere = " AND iNormRange IN (2)";
             dsVariety = bllVarietyNorm.GetListVarietyNorm(sWhere);
-            dvVariety = dsVariety.Tables[0].DefaultView;
+            dvVariety = new DataView(dsVariety.Tables[0]);
             dvVariety.RowFilter = "len(cNormNo)=7";
             cbbVarietyQuery.DataSource = dvVariety;
             cbbVarietyQuery.DisplayMember = "cVarietyNorm";
@@ -99,7 +99,7 @@ namespace UI.FrmCK
             //绑定规格型号
             sWhere = " AND iNormRange IN (3)";
             dsNorm = bllVarietyNorm.GetListVarietyNorm(sWhere);
-            dvNorm = dsNorm.Tables[0].DefaultView;
+            dvNorm = new DataView(dsNorm.Tables[0]);
             dvNorm.RowFilter = "len(cNormNo)=10";
             cbbNormQuery.DataSource = dvNorm;
             cbbNormQuery.DisplayMember = "cVarietyNorm";
@@ -1039,10 +1039,12 @@ namespace UI.FrmCK
             {
                 txtNo.Focus();
                 // Moving the current cell to the first row and then the last commits any pending
-                // checkbox edit into the bound DataTable, so bll.Save sees the change; it assumes
-                // the grid has at least one row.
+                // checkbox edit into the bound DataTable, so bll.Save sees the change; ending the
+                // current edit also commits it when the page holds a single row. It assumes the
+                // grid has at least one row.
                 dgvTable.CurrentCell = dgvTable[2, 0]; //确保修改的数据处于编辑状态，供SQL修改之用
                 dgvTable.CurrentCell = dgvTable[2, dgvTable.Rows.Count - 1]; //确保修改的数据处于编辑状态，供SQL修改之用
+                BindingContext[dgvTable.DataSource].EndCurrentEdit();
                 System.Windows.Forms.DialogResult result = commonbase.MessageBoxShowOK("确定要审核当前数据吗？");
                 if (result == System.Windows.Forms.DialogResult.Yes)
                 {

@@ -107,7 +107,7 @@ namespace UI.FrmCK
             //加载类型
             sNormLeft = " AND iNormRange IN (1)";
             dsType = bllVarietyNorm.GetListVarietyNorm(sNormLeft);
-            dvType = dsType.Tables[0].DefaultView;
+            dvType = new DataView(dsType.Tables[0]);
             // Code length picks the level: 3 characters for type, 7 for name, 10 for spec. This
             // matches the filters set on dvVariety and dvNorm below.
             dvType.RowFilter = "len(cNormNo)=3";
@@ -118,7 +118,7 @@ namespace UI.FrmCK
             //加载品名
             sNormLeft = " AND iNormRange IN (2)";
             dsVariety = bllVarietyNorm.GetListVarietyNorm(sNormLeft);
-            dvVariety = dsVariety.Tables[0].DefaultView;
+            dvVariety = new DataView(dsVariety.Tables[0]);
             dvVariety.RowFilter = "len(cNormNo)=7";
             cbbVarietyQuery.DataSource = dvVariety;
             cbbVarietyQuery.DisplayMember = "cVarietyNorm";
@@ -127,7 +127,7 @@ namespace UI.FrmCK
             //加载规格
             sNormLeft = " AND iNormRange IN (3)";
             dsNorm = bllVarietyNorm.GetListVarietyNorm(sNormLeft);
-            dvNorm = dsNorm.Tables[0].DefaultView;
+            dvNorm = new DataView(dsNorm.Tables[0]);
             dvNorm.RowFilter = "len(cNormNo)=10";
             cbbNormQuery.DataSource = dvNorm;
             cbbNormQuery.DisplayMember = "cVarietyNorm";
@@ -1063,12 +1063,13 @@ namespace UI.FrmCK
             {
                 txtNo.Focus();
                 // Moving the current cell to the first row and then the last ends any cell edit in
-                // progress. This lets approval ticks reach the bound DataSet before SaveInfo sends
-                // it.
+                // progress, and ending the current edit also does so when the page holds a single
+                // row. This lets approval ticks reach the bound DataSet before SaveInfo sends it.
                 dgvTable.CurrentCell = dgvTable[2, 0];
                 // With no rows in dgvTable, Rows.Count - 1 is -1, so this indexer needs at least
                 // one row.
                 dgvTable.CurrentCell = dgvTable[2, dgvTable.Rows.Count - 1];
+                BindingContext[dgvTable.DataSource].EndCurrentEdit();
 
                 // The save path in approval mode stores all of ds, not a single slip.
                 DialogResult i = commonbase.MessageBoxShowOK("确定要审核当前数据吗？");

@@ -1761,7 +1761,7 @@ namespace UI.FrmCK
             //物品类型
             sWhere = " AND iNormRange IN (1)";
             dsType = bllVarietyNorm.GetListVarietyNorm(sWhere); 
-            dvType = dsType.Tables[0].DefaultView;
+            dvType = new DataView(dsType.Tables[0]);
             // Code length gives the level: 3 characters for a type, 7 for a name, 10 for a
             // specification.
             dvType.RowFilter = "len(cNormNo)=3";
@@ -1772,7 +1772,7 @@ namespace UI.FrmCK
             //物品名称
             sWhere = " AND iNormRange IN (2)";
             dsVariety = bllVarietyNorm.GetListVarietyNorm(sWhere);
-            dvVariety = dsVariety.Tables[0].DefaultView;
+            dvVariety = new DataView(dsVariety.Tables[0]);
             dvVariety.RowFilter = "len(cNormNo)=7";
             cbbVarietyQuery.DataSource = dvVariety;
             cbbVarietyQuery.DisplayMember = "cVarietyNorm";
@@ -1781,7 +1781,7 @@ namespace UI.FrmCK
             //规格型号
             sWhere = " AND iNormRange IN (3)";
             dsNorm = bllVarietyNorm.GetListVarietyNorm(sWhere);
-            dvNorm = dsNorm.Tables[0].DefaultView;
+            dvNorm = new DataView(dsNorm.Tables[0]);
             dvNorm.RowFilter = "len(cNormNo)=10";
             cbbNormQuery.DataSource = dvNorm;
             cbbNormQuery.DisplayMember = "cVarietyNorm";
@@ -2559,6 +2559,7 @@ namespace UI.FrmCK
                 commonbase.MessageBoxShow("编号：[" + txtNo.Text.Trim() + "]财务已审核，不能进行删除操作！"); return;
             }
             //判断有出库不能删除
+            bChildRow = 0;
             if (OutInfoChildBefine() > 0) { commonbase.MessageBoxShow("此入库单已有出库，不能进行删除操作！"); return; }
 
             DialogResult dr = commonbase.MessageBoxShowDelete("");
@@ -2635,9 +2636,11 @@ namespace UI.FrmCK
                 //换焦点使编辑有效
                 dgvTable.CurrentCell = dgvTable[2, 0];
                 // Moving the current cell to the first and then the last row ends the edit on the
-                // checkbox cell, so its value reaches the DataSet before SaveInfo. This throws if
-                // the grid has no rows.
+                // checkbox cell, so its value reaches the DataSet before SaveInfo; ending the
+                // current edit also commits it when the page holds a single row. This throws if the
+                // grid has no rows.
                 dgvTable.CurrentCell = dgvTable[2, dgvTable.Rows.Count - 1];
+                BindingContext[dgvTable.DataSource].EndCurrentEdit();
                 DialogResult dr = commonbase.MessageBoxShowOK("确定要审核当前数据吗？");
                 if (dr == DialogResult.Yes)
                 {
