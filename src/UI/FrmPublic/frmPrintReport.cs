@@ -16,13 +16,12 @@ namespace UI.FrmPublic
         {
             Text = "打印预览";
             Size = new System.Drawing.Size(900, 750);   // 调用方设为最大化；窗口管理器不支持最大化时也够看一页
-            RptReportName = "入库单";
         }
 
         /// <summary>
-        /// 页面设置的报表名称；调用的窗体不设置，三种单据都用“入库单”（与 ReportPrint 相同）
+        /// 页面设置的报表名称：三种单据的窗体都用“入库单”（与它们给 ReportPrint 的相同）
         /// </summary>
-        public string RptReportName { get; set; }
+        private readonly string RptReportName = "入库单";
         /// <summary>
         /// 嵌入的报表，如 FrmPublic.Report.CK.rptWarehousingEntry.rdlc
         /// </summary>
