@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using Maticsoft.Model.Public;
 using Xunit;
+using static Tests.TestData;
 
 namespace Tests
 {
@@ -11,8 +12,6 @@ namespace Tests
     /// </summary>
     public class MasterDataTests
     {
-        static string Tag() { return Guid.NewGuid().ToString("N").Substring(0, 8); }
-
         static int NewId() { return new Random(Guid.NewGuid().GetHashCode()).Next(100000, int.MaxValue); }
 
         static DataRow[] Rows(DataSet ds) { return ds.Tables[0].Rows.Cast<DataRow>().ToArray(); }
@@ -30,7 +29,7 @@ namespace Tests
         public void ShipmenterAddListUpdateDelete()
         {
             var bll = new Maticsoft.BLL.CK.CK_T_ShipmenterInfo();
-            string name = "运输队" + Tag();
+            string name = "运输队" + Uid();
             var model = Shipmenter(name);
             int id = 0;
             Assert.True(bll.Add(model, ref id) > 0);
@@ -62,7 +61,7 @@ namespace Tests
         {
             var bll = new Maticsoft.BLL.CK.CK_T_ItemChild();
             string projectType = Rows(bll.GetListProjectType(""))[0]["cProjectType"].ToString();
-            string project = "仓库改造" + Tag();
+            string project = "仓库改造" + Uid();
             var model = new Maticsoft.Model.CK.CK_T_ItemChild { cProjectType = projectType, cProject = project, cRemarks = "测试", cRuName = "管理员" };
             int id = 0;
             Assert.True(bll.Add(model, ref id) > 0);
@@ -105,14 +104,14 @@ namespace Tests
             Assert.Empty(dt.Rows);
             DataRow row = dt.NewRow();
             row["id"] = id;
-            row[nameColumn] = "名称" + Tag();
+            row[nameColumn] = "名称" + Uid();
             row["cRuName"] = "管理员";
             row["dRuDate"] = DateTime.Now;
             dt.Rows.Add(row);
             Assert.Equal(1, add(ds));
             Assert.Equal(row[nameColumn], getList(where).Tables[table].Rows[0][nameColumn]);
 
-            row[nameColumn] = "改名" + Tag();
+            row[nameColumn] = "改名" + Uid();
             row["cRemarks"] = "备注";
             Assert.Equal(1, update(ds));
             DataRow saved = getList(where).Tables[table].Rows[0];
@@ -128,7 +127,7 @@ namespace Tests
         public void VendorAddUpdateDeleteAndLookupLists()
         {
             var bll = new Maticsoft.BLL.CK.CK_T_VendorInfo();
-            string tag = Tag();
+            string tag = Uid();
             var model = new Maticsoft.Model.CK.CK_T_VendorInfo
             {
                 cSubstationNo = "01", cCustomerType = "类型" + tag, cClientName = "供货商" + tag, cShortName = "简称" + tag,
@@ -204,7 +203,7 @@ namespace Tests
         public void DuplicateAddOrUpdateIsRefused()
         {
             var shipper = new Maticsoft.BLL.CK.CK_T_ShipmenterInfo();
-            string name = "重复" + Tag();
+            string name = "重复" + Uid();
             int id = 0, other = 0;
             Assert.True(shipper.Add(Shipmenter(name), ref id) > 0);
             Assert.Equal(0, shipper.Add(Shipmenter(name), ref other));
@@ -232,7 +231,7 @@ namespace Tests
         public void PagingCountsPagesAndShowsAllForPageSizeZero()
         {
             var bll = new Maticsoft.BLL.CK.CK_T_ShipmenterInfo();
-            string tag = Tag();
+            string tag = Uid();
             int[] ids = new int[5];
             for (int i = 0; i < ids.Length; i++)
                 Assert.True(bll.Add(Shipmenter("分页" + tag + i), ref ids[i]) > 0);

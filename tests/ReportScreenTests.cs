@@ -9,6 +9,7 @@ using Xunit;
 using static Tests.FormDriver;
 using B = Maticsoft.BLL.CK;
 using M = Maticsoft.Model.CK;
+using static Tests.TestData;
 
 namespace Tests
 {
@@ -19,36 +20,17 @@ namespace Tests
     [Collection("UI")]
     public class ReportScreenTests
     {
-        const string User = "测试员";
         static readonly Random Rnd = new Random(Guid.NewGuid().GetHashCode());
         static readonly Lazy<Month> Shared = new Lazy<Month>(() => new Month());
 
         #region 数据
-        static string Uid() { return Guid.NewGuid().ToString("N").Substring(0, 6); }
-
-        static M.CK_T_VarietyNorm Norm(string name, M.CK_T_VarietyNorm parent)
-        {
-            var m = new M.CK_T_VarietyNorm { iNormID = 0, cNormNo = "0", cArticles = "办公用品", cVarietyNorm = name, iNormRange = 0, fAlarmNumber = 1,
-                cLastNormName = parent == null ? null : parent.cNormNo + "->" + parent.cVarietyNorm, iOrder = 0, cRuName = User };
-            Assert.Equal(1, new B.CK_T_VarietyNorm().Add(m));
-            return m;
-        }
-
-        /// <summary>类型、名称、规格</summary>
-        static M.CK_T_VarietyNorm[] Item()
-        {
-            var type = Norm("类型" + Uid(), null);
-            var name = Norm("名称" + Uid(), type);
-            return new[] { type, name, Norm("规格" + Uid(), name) };
-        }
-
         /// <summary>
         /// 一个随机月份：入库单 A（转帐：a 10×2、b 4×5）、B（现金：a 5×3），出库 a 3 个、b 1 个。
         /// </summary>
         class Month
         {
             public readonly DateTime First = new DateTime(Rnd.Next(2200, 9000), Rnd.Next(1, 13), 1);
-            public readonly M.CK_T_VarietyNorm[] A = Item(), Bx = Item();
+            public readonly Item A = NewItem(), Bx = NewItem();
             public readonly M.CK_T_WarehousingEntry[] In = new M.CK_T_WarehousingEntry[2];
             public readonly M.CK_T_OutEnter[] Out = new M.CK_T_OutEnter[2];
             public DateTime Last { get { return First.AddMonths(1).AddDays(-1); } }
@@ -61,19 +43,9 @@ namespace Tests
                 Issue(1, 6, lines[1], 1);
             }
 
-            int[] Receipt(int n, int day, string payType, params Tuple<M.CK_T_VarietyNorm[], decimal, decimal>[] lines)
+            int[] Receipt(int n, int day, string payType, params Tuple<Item, decimal, decimal>[] lines)
             {
-                var h = In[n] = new M.CK_T_WarehousingEntry { cNo = "0", cSubstationNo = "01", dDate = First.AddDays(day), cClientNo = "00001", cArticles = "办公用品",
-                    cPayType = payType, fTotal = lines.Sum(l => l.Item2 * l.Item3), cKeeper = User, cRuName = User };
-                Assert.Equal(1, new B.CK_T_WarehousingEntry().Add(h));
-                return lines.Select(l =>
-                {
-                    var s = new M.CK_T_WarehousingEntrySub { bWEID = h.bWEID, cSubstationNo = "01", cCode = l.Item1[2].cNormNo, cBinNo = "1号柜",
-                        cType = l.Item1[0].cVarietyNorm, cVariety = l.Item1[1].cVarietyNorm, cNorm = l.Item1[2].cVarietyNorm, cUnit = "个",
-                        fQuantity = l.Item2, fPiecePrice = l.Item3, fTotalPrice = l.Item2 * l.Item3, cManufacturers = "厂家", cRuName = User };
-                    Assert.Equal(1, new B.CK_T_WarehousingEntrySub().Add(s));
-                    return s.bWESID;
-                }).ToArray();
+                return TestData.Receipt(out In[n], "01", First.AddDays(day), "00001", payType, lines).Select(s => s.bWESID).ToArray();
             }
 
             /// <summary>出库单：明细从选货行复制（frmOutEnterSub）</summary>
@@ -188,14 +160,14 @@ namespace Tests
             Assert.Equal(6, grid.Rows.Count);
             Assert.Equal("合计", grid.Rows[5].Cells["cType"].Value);
             Assert.Equal(55.0, Cell(grid.Rows[5], "fIn03"));
-            DataGridViewRow a2 = Items(frm).Single(r => (string)r.Cells["cCode"].Value == m.A[2].cNormNo && Cell(r, "fIn02") == 2);
+            DataGridViewRow a2 = Items(frm).Single(r => (string)r.Cells["cCode"].Value == m.A.Spec.cNormNo && Cell(r, "fIn02") == 2);
             Assert.Equal(new[] { 10.0, 3.0, 7.0, 14.0, 7.0 }, new[] { "fIn01", "fOut01", "fBookEntry01", "fBookEntry03", "fTheActualQty01" }.Select(c => Cell(a2, c)));
             Count(a2, "6");
             Assert.Equal(12.0, Cell(a2, "fTheActualQty03"));
             Click(frm, "tsSave");
             Assert.Equal("确定要保存当前数据吗？", Messages[1]);
             Assert.StartsWith("更新成功，共3条记录", Messages[2]);
-            DataRow saved = Sheet(m).Single(r => (string)r["cCode"] == m.A[2].cNormNo && Convert.ToDouble(r["fIn02"]) == 2);
+            DataRow saved = Sheet(m).Single(r => (string)r["cCode"] == m.A.Spec.cNormNo && Convert.ToDouble(r["fIn02"]) == 2);
             Assert.Equal(new[] { 6.0, -1.0, -2.0 }, new[] { "fTheActualQty01", "fDifference01", "fDifference03" }.Select(c => Convert.ToDouble(saved[c])));
             Assert.Contains(Period(m), Field<ComboBox>(frm, "cbbList").Items.Cast<string>());
 
@@ -248,7 +220,7 @@ namespace Tests
             var m = new Month();
             frmCheckReport frm = Generated(m);
             Type(frm, "cbbArticlesQuery", "办公用品");
-            Type(frm, "cbbTypeQuery", m.A[0].cNormNo + "->" + m.A[0].cVarietyNorm);
+            Type(frm, "cbbTypeQuery", m.A.Type.cNormNo + "->" + m.A.Type.cVarietyNorm);
             Click(frm, "tsQuery");
             Assert.Equal(new[] { 5.0, 10.0 }, Items(frm).Select(r => Cell(r, "fIn01")).OrderBy(x => x));
             Click(frm, "tsDel");
@@ -270,7 +242,7 @@ namespace Tests
             Start();
             frmEntryDemand frm = Open<frmEntryDemand>("mnuEntryDemand");
             Dates(frm, "dtpDateQuery1", "dtpDateQuery3", m.First, m.Last);
-            Type(frm, "cbbTypeQuery", m.A[0].cNormNo + "->" + m.A[0].cVarietyNorm);
+            Type(frm, "cbbTypeQuery", m.A.Type.cNormNo + "->" + m.A.Type.cVarietyNorm);
             Type(frm, "cbbClientNameQuery", "华北五金");
             Type(frm, "cbbPayTypeQuery", "转帐");
             Type(frm, "cbbKeeperCheckQuery", "未审核数据");
@@ -308,7 +280,7 @@ namespace Tests
             Dates(frm, "dtpDateQuery1", "dtpDateQuery3", m.First, m.Last);
             Click(frm, "tsQuery");
             Assert.Equal(new[] { 1.0, 3.0 }, Items(frm).Select(r => Cell(r, "fQuantity")).OrderBy(x => x));
-            Type(frm, "cbbTypeQuery", m.Bx[0].cNormNo + "->" + m.Bx[0].cVarietyNorm);
+            Type(frm, "cbbTypeQuery", m.Bx.Type.cNormNo + "->" + m.Bx.Type.cVarietyNorm);
             Type(frm, "cbbUseFirmQuery", "车队");
             Type(frm, "cbbUserQuery", "基建工程");
             Type(frm, "cbbFinanceCheckQuery", "未审核数据");

@@ -10,6 +10,7 @@ using Xunit;
 using static Tests.FormDriver;
 using B = Maticsoft.BLL.CK;
 using M = Maticsoft.Model.CK;
+using static Tests.TestData;
 
 namespace Tests
 {
@@ -18,8 +19,6 @@ namespace Tests
     [Collection("UI")]
     public class ScreenTests
     {
-        const string User = "测试员";
-        static string Uid() { return Guid.NewGuid().ToString("N").Substring(0, 6); }
 
         /// <summary>登录 archivesInfoID 后从主窗口菜单 mnuXxx 打开界面 frmXxx</summary>
         static T FromMenu<T>(int archivesInfoID = 0) where T : Form { Start(archivesInfoID); return Open<T>("mnu" + typeof(T).Name.Substring(3)); }
@@ -55,28 +54,16 @@ namespace Tests
         static void ItemChild(string type, string project) { Assert.Equal(1, new B.CK_T_ItemChild().Add(new M.CK_T_ItemChild { cProjectType = type, cProject = project, cRuName = User }, ref id)); }
         static void Shipmenter(string name) { Assert.Equal(1, new B.CK_T_ShipmenterInfo().Add(new M.CK_T_ShipmenterInfo { cShipmenter = name, cRuName = User }, ref id)); }
 
-        /// <summary>品种规格：parent 为 null 时是类型，否则是它的下级（物品名称、规格型号）</summary>
-        static M.CK_T_VarietyNorm Norm(string name, M.CK_T_VarietyNorm parent)
-        {
-            var m = new M.CK_T_VarietyNorm { cNormNo = "0", cArticles = "办公用品", cVarietyNorm = name, fAlarmNumber = 100, cRuName = User,
-                cLastNormName = parent == null ? null : parent.cNormNo + "->" + parent.cVarietyNorm };
-            Assert.Equal(1, new B.CK_T_VarietyNorm().Add(m));
-            return m;
-        }
-
         static M.CK_T_VarietyNorm type;
         /// <summary>本次运行共用的类型下的一个物品名称（类型编号只有 999 个）</summary>
         static M.CK_T_VarietyNorm Name(string u) { return Norm("名称" + u, type ?? (type = Norm("类型" + Uid(), null))); }
 
-        /// <summary>今天的一张入库单，规格 spec 每个数量一行</summary>
+        /// <summary>今天的一张入库单，规格 spec 每个数量一行（单价 2）</summary>
         static void Receipt(M.CK_T_VarietyNorm name, M.CK_T_VarietyNorm spec, params decimal[] quantities)
         {
-            var h = new M.CK_T_WarehousingEntry { cNo = "0", cSubstationNo = "01", dDate = DateTime.Today, cClientNo = "00001", cArticles = "办公用品", cPayType = "转帐", cKeeper = User, cRuName = User };
-            Assert.Equal(1, new B.CK_T_WarehousingEntry().Add(h));
-            foreach (decimal q in quantities)
-                Assert.Equal(1, new B.CK_T_WarehousingEntrySub().Add(new M.CK_T_WarehousingEntrySub { bWEID = h.bWEID, cSubstationNo = "01", cCode = spec.cNormNo,
-                    cBinNo = "1号柜", cType = type.cVarietyNorm, cVariety = name.cVarietyNorm, cNorm = spec.cVarietyNorm, cUnit = "个", fQuantity = q,
-                    fPiecePrice = 2, fTotalPrice = q * 2, cManufacturers = "厂家", cRuName = User }));
+            M.CK_T_WarehousingEntry h;
+            Item item = new Item { Type = type, Name = name, Spec = spec };
+            TestData.Receipt(out h, "01", DateTime.Today, "00001", "转帐", quantities.Select(q => L(item, q, 2)).ToArray());
         }
 
         [Fact]

@@ -6,6 +6,7 @@ using Maticsoft.Model.Public;
 using Xunit;
 using B = Maticsoft.BLL.CK;
 using M = Maticsoft.Model.CK;
+using static Tests.TestData;
 
 namespace Tests
 {
@@ -22,45 +23,12 @@ namespace Tests
     [Collection("Stock")]
     public class StockTests
     {
-        const string User = "测试员";
         static readonly DateTime Today = DateTime.Today;
 
         #region 辅助
-        static string Uid() { return Guid.NewGuid().ToString("N").Substring(0, 8); }
         static string Site() { return "T" + Uid(); }
         static PageInfo All() { return new PageInfo { PageSize = 0, PageIndex = 1 }; }
         static double D(object value) { return Convert.ToDouble(value); }
-
-        /// <summary>类型 → 物品名称 → 规格型号</summary>
-        class Item { public M.CK_T_VarietyNorm Type, Name, Spec; }
-
-        static int AddNorm(out M.CK_T_VarietyNorm m, string name, M.CK_T_VarietyNorm parent, decimal alarm = 100)
-        {
-            // 与 frmVarietyNorm.SetModel/InsertInfo 相同：上级为 "编号->名称"，没有上级时为 null，级别传 0
-            m = new M.CK_T_VarietyNorm
-            {
-                iNormID = 0, cNormNo = "0", cArticles = "办公用品", cVarietyNorm = name, iNormRange = 0,
-                cLastNormName = parent == null ? null : parent.cNormNo + "->" + parent.cVarietyNorm,
-                fAlarmNumber = alarm, iOrder = 0, cRuName = User
-            };
-            return new B.CK_T_VarietyNorm().Add(m);
-        }
-
-        static M.CK_T_VarietyNorm Norm(string name, M.CK_T_VarietyNorm parent, decimal alarm = 100)
-        {
-            M.CK_T_VarietyNorm m;
-            Assert.Equal(1, AddNorm(out m, name, parent, alarm));
-            return m;
-        }
-
-        static Item NewItem(decimal alarm = 100, Item under = null)
-        {
-            var item = new Item();
-            item.Type = under != null ? under.Type : Norm("类型" + Uid(), null);
-            item.Name = under != null ? under.Name : Norm("名称" + Uid(), item.Type);
-            item.Spec = Norm("规格" + Uid(), item.Name, alarm);
-            return item;
-        }
 
         static M.CK_T_VendorInfo Vendor()
         {
@@ -68,33 +36,6 @@ namespace Tests
             Assert.True(new B.CK_T_VendorInfo().Add(v) > 0);
             return v;
         }
-
-        /// <summary>入库单：先存主表，再用返回的 bWEID 逐条存明细（frmWarehousingEntry.tsSave_Click）</summary>
-        static M.CK_T_WarehousingEntrySub[] Receipt(out M.CK_T_WarehousingEntry h, string site, DateTime date, string clientNo,
-            params Tuple<Item, decimal, decimal>[] lines)
-        {
-            h = new M.CK_T_WarehousingEntry
-            {
-                bWEID = 0, cNo = "0", cSubstationNo = site, dDate = date, cClientNo = clientNo, cArticles = "办公用品",
-                cPayType = "转帐", fTotal = lines.Sum(l => Math.Round(l.Item2 * l.Item3, 2)), cKeeper = User, cRuName = User
-            };
-            Assert.Equal(1, new B.CK_T_WarehousingEntry().Add(h));
-            var header = h;
-            return lines.Select(l =>
-            {
-                var s = new M.CK_T_WarehousingEntrySub
-                {
-                    bWESID = 0, bWEID = header.bWEID, cSubstationNo = site, cCode = l.Item1.Spec.cNormNo, cBinNo = "1号柜",
-                    cType = l.Item1.Type.cVarietyNorm, cVariety = l.Item1.Name.cVarietyNorm, cNorm = l.Item1.Spec.cVarietyNorm,
-                    cUnit = "个", fQuantity = l.Item2, fPiecePrice = l.Item3, fTotalPrice = Math.Round(l.Item2 * l.Item3, 2),
-                    cManufacturers = "厂家", cRuName = User
-                };
-                Assert.Equal(1, new B.CK_T_WarehousingEntrySub().Add(s));
-                return s;
-            }).ToArray();
-        }
-
-        static Tuple<Item, decimal, decimal> L(Item item, decimal qty, decimal price) { return Tuple.Create(item, qty, price); }
 
         /// <summary>出库、退货选货对话框的一行（CK_V_WarehousingEntrySub_01，fQuantity 为可用数量）</summary>
         static DataRow Pick(int bWESID, bool undo = false)
@@ -207,7 +148,7 @@ namespace Tests
             var vendor = Vendor();
             Item item = NewItem();
             M.CK_T_WarehousingEntry h;
-            var lines = Receipt(out h, site, Today, vendor.cClientNo, L(item, 10, 2.5m), L(item, 4, 3));
+            var lines = Receipt(out h, site, Today, vendor.cClientNo, "转帐", L(item, 10, 2.5m), L(item, 4, 3));
             Assert.True(h.bWEID > 0);
             Assert.Matches("^RK" + Today.ToString("yyyyMMdd") + "[0-9]{4}$", h.cNo);
 
@@ -246,7 +187,7 @@ namespace Tests
             string site = Site();
             Item item = NewItem();
             M.CK_T_WarehousingEntry h;
-            var line = Receipt(out h, site, Today, null, L(item, 10, 2))[0];
+            var line = Receipt(out h, site, Today, null, "转帐", L(item, 10, 2))[0];
             M.CK_T_OutEnter oh;
             var ol = Issue(out oh, site, Today, line.bWESID, 4);
             Assert.Matches("^CK" + Today.ToString("yyyyMMdd") + "[0-9]{4}$", oh.cNo);
@@ -288,7 +229,7 @@ namespace Tests
             string site = Site();
             Item item = NewItem();
             M.CK_T_WarehousingEntry h;
-            var line = Receipt(out h, site, Today, null, L(item, 10, 2))[0];
+            var line = Receipt(out h, site, Today, null, "转帐", L(item, 10, 2))[0];
             M.CK_T_UndoEnter uh;
             var ul = Return(out uh, site, Today, line.bWESID, 3);
             Assert.Matches("^TH" + Today.ToString("yyyyMMdd") + "[0-9]{4}$", uh.cNo);
@@ -319,9 +260,9 @@ namespace Tests
             Item item = NewItem();
             DateTime march = new DateTime(2023, 3, 5);
             M.CK_T_WarehousingEntry h;
-            var lines = Receipt(out h, site, march, null, L(item, 10, 2), L(item, 5, 3));
+            var lines = Receipt(out h, site, march, null, "转帐", L(item, 10, 2), L(item, 5, 3));
             M.CK_T_WarehousingEntry april;
-            Receipt(out april, site, new DateTime(2023, 4, 2), null, L(item, 1, 2));   // 不在三月
+            Receipt(out april, site, new DateTime(2023, 4, 2), null, "转帐", L(item, 1, 2));   // 不在三月
             M.CK_T_UndoEnter uh;
             Return(out uh, site, march.AddDays(1), lines[0].bWESID, 2);
             M.CK_T_OutEnter oh;
@@ -376,7 +317,7 @@ namespace Tests
             Item low = NewItem(100);                 // 没有入库：现存 0 < 100
             Item ok = NewItem(5, new Item { Type = low.Type, Name = low.Name });
             M.CK_T_WarehousingEntry h;
-            var line = Receipt(out h, site, Today, null, L(ok, 10, 1))[0];
+            var line = Receipt(out h, site, Today, null, "转帐", L(ok, 10, 1))[0];
             Func<int> count = () => new B.CK_T_WarehousingEntry().GetListPoliceInquiriesJK().Tables[0].Rows.Cast<DataRow>()
                 .Where(r => (string)r["cCode"] == low.Type.cNormNo).Select(r => Convert.ToInt32(r["iCount"])).SingleOrDefault();
             Assert.Equal(1, count());
@@ -397,7 +338,7 @@ namespace Tests
             var vendor = Vendor();
             Item item = NewItem();
             M.CK_T_WarehousingEntry h;
-            var line = Receipt(out h, site, Today, vendor.cClientNo, L(item, 8, 1.5m))[0];
+            var line = Receipt(out h, site, Today, vendor.cClientNo, "转帐", L(item, 8, 1.5m))[0];
             M.CK_T_OutEnter oh;
             Issue(out oh, site, Today, line.bWESID, 3);
             var bll = new B.CK_T_WarehousingEntry();
@@ -457,7 +398,7 @@ namespace Tests
 
             // 入库明细改用新编码；未用的规格、名称标记删除
             M.CK_T_WarehousingEntry h;
-            var line = Receipt(out h, Site(), Today, null, L(unused, 1, 1))[0];
+            var line = Receipt(out h, Site(), Today, null, "转帐", L(unused, 1, 1))[0];
             Assert.Equal(1, bll.UpdateDataNormNo("新名称", "新规格", unused.Spec.cNormNo, item.Spec.cNormNo));
             Assert.Equal(item.Spec.cNormNo, Pick(line.bWESID)["cCode"]);
             Assert.True(bll.DeleteDataNormNo() >= 1);
@@ -491,8 +432,8 @@ namespace Tests
             // 同一天的单号依次加一
             M.CK_T_WarehousingEntry h1, h2;
             string site = Site();
-            Receipt(out h1, site, new DateTime(2022, 6, 1), null, L(a, 1, 1));
-            Receipt(out h2, site, new DateTime(2022, 6, 1, 15, 30, 0), null, L(a, 1, 1));
+            Receipt(out h1, site, new DateTime(2022, 6, 1), null, "转帐", L(a, 1, 1));
+            Receipt(out h2, site, new DateTime(2022, 6, 1, 15, 30, 0), null, "转帐", L(a, 1, 1));
             Assert.Equal(long.Parse(h1.cNo.Substring(2)) + 1, long.Parse(h2.cNo.Substring(2)));
         }
 
@@ -502,7 +443,7 @@ namespace Tests
             string site = Site();
             Item item = NewItem();
             M.CK_T_WarehousingEntry h;
-            var lines = Receipt(out h, site, Today, null, L(item, 10, 1), L(item, 5, 1));
+            var lines = Receipt(out h, site, Today, null, "转帐", L(item, 10, 1), L(item, 5, 1));
             M.CK_T_OutEnter oh;
             var ol = Issue(out oh, site, Today, lines[0].bWESID, 6);
             M.CK_T_UndoEnter uh;
@@ -541,7 +482,7 @@ namespace Tests
 
             // 删除整张入库单：先主表（DataAction 2），再全部明细（DataAction 3）
             M.CK_T_WarehousingEntry h2;
-            var free = Receipt(out h2, site, Today, null, L(item, 7, 1));
+            var free = Receipt(out h2, site, Today, null, "转帐", L(item, 7, 1));
             Assert.Equal(0, sub.OutBefine(free[0]));
             Assert.Equal(1, new B.CK_T_WarehousingEntry().Delete(h2));
             Assert.Equal(1, sub.DeleteBefine(free[0]));

@@ -8,7 +8,9 @@ using UI.FrmCK;
 using Xunit;
 using static Tests.FormDriver;
 using B = Maticsoft.BLL.CK;
+using System.Linq;
 using M = Maticsoft.Model.CK;
+using static Tests.TestData;
 
 namespace Tests
 {
@@ -22,36 +24,11 @@ namespace Tests
         const string Receipts = "mnuWarehousingEntry", Issues = "mnuOutEnter", Returns = "mnuUndoEnter";
 
         #region 辅助
-        static string Uid() { return Guid.NewGuid().ToString("N").Substring(0, 8); }
-
-        static M.CK_T_VarietyNorm Norm(string name, M.CK_T_VarietyNorm parent)
+        /// <summary>经 BLL 入库一条物品 item 的明细：数量 10，单价 2.5</summary>
+        static int Stocked(Item item)
         {
-            var m = new M.CK_T_VarietyNorm
-            {
-                cNormNo = "0", cArticles = "办公用品", cVarietyNorm = name, fAlarmNumber = 100, cRuName = "测试员",
-                cLastNormName = parent == null ? null : parent.cNormNo + "->" + parent.cVarietyNorm
-            };
-            Assert.Equal(1, new B.CK_T_VarietyNorm().Add(m));
-            return m;
-        }
-
-        /// <summary>类型 → 物品名称 → 规格型号，返回规格</summary>
-        static M.CK_T_VarietyNorm NewSpec()
-        {
-            return Norm("规格" + Uid(), Norm("名称" + Uid(), Norm("类型" + Uid(), null)));
-        }
-
-        /// <summary>经 BLL 入库一条规格 spec 的明细：数量 10，单价 2.5</summary>
-        static int Stocked(M.CK_T_VarietyNorm spec)
-        {
-            var h = new M.CK_T_WarehousingEntry { cNo = "0", cSubstationNo = "01", dDate = DateTime.Today, cClientNo = "00001",
-                cArticles = "办公用品", cPayType = "转帐", fTotal = 25, cKeeper = "测试员", cRuName = "测试员" };
-            Assert.Equal(1, new B.CK_T_WarehousingEntry().Add(h));
-            var s = new M.CK_T_WarehousingEntrySub { bWEID = h.bWEID, cSubstationNo = "01", cCode = spec.cNormNo, cBinNo = "1号柜",
-                cType = "类型", cVariety = "名称", cNorm = spec.cVarietyNorm, cUnit = "个", fQuantity = 10, fPiecePrice = 2.5m,
-                fTotalPrice = 25, cManufacturers = "厂家", cRuName = "测试员" };
-            Assert.Equal(1, new B.CK_T_WarehousingEntrySub().Add(s));
-            return s.bWESID;
+            M.CK_T_WarehousingEntry h;
+            return TestData.Receipt(out h, "01", DateTime.Today, "00001", "转帐", L(item, 10, 2.5m))[0].bWESID;
         }
 
         /// <summary>一条入库明细的现存量（出库、退货选货列表的数量）</summary>
@@ -166,8 +143,9 @@ namespace Tests
         [InlineData(Returns, "退货单位")]
         public void AddRefusesAnEmptyRequiredFieldThenSavesTheVoucherWithItsLineDrawnFromStock(string menu, string field)
         {
-            M.CK_T_VarietyNorm spec = NewSpec();
-            int source = menu == Receipts ? 0 : Stocked(spec);
+            Item item = NewItem();
+            M.CK_T_VarietyNorm spec = item.Spec;
+            int source = menu == Receipts ? 0 : Stocked(item);
             Start();
             Form frm = OpenScreen(menu);
             Click(frm, "tsAdd");
@@ -198,8 +176,9 @@ namespace Tests
         [InlineData(Returns)]
         public void ModifyChangesTheVoucherAndItsLinesThenALineAndTheVoucherAreDeleted(string menu)
         {
-            M.CK_T_VarietyNorm spec = NewSpec();
-            int source = menu == Receipts ? 0 : Stocked(spec);
+            Item item = NewItem();
+            M.CK_T_VarietyNorm spec = item.Spec;
+            int source = menu == Receipts ? 0 : Stocked(item);
             Start();
             Form frm = OpenScreen(menu);
             string id = AddVoucher(frm, spec, "4");
@@ -234,8 +213,9 @@ namespace Tests
         [InlineData(Returns)]
         public void QueryFindsTheVoucherByItsItemAndKeeperOrFinanceApprovalLocksItUntilWithdrawn(string menu)
         {
-            M.CK_T_VarietyNorm spec = NewSpec();
-            if (menu != Receipts) Stocked(spec);
+            Item item = NewItem();
+            M.CK_T_VarietyNorm spec = item.Spec;
+            if (menu != Receipts) Stocked(item);
             Start();
             Form frm = OpenScreen(menu);
             string id = AddVoucher(frm, spec, "1");
@@ -266,7 +246,8 @@ namespace Tests
         [Fact]
         public void ReceiptWithAnIssueCannotBeDeleted()
         {
-            M.CK_T_VarietyNorm spec = NewSpec();
+            Item item = NewItem();
+            M.CK_T_VarietyNorm spec = item.Spec;
             Start();
             Form receipts = OpenScreen(Receipts);
             AddVoucher(receipts, spec, "5");
@@ -280,7 +261,7 @@ namespace Tests
         [Fact]
         public void RestrictedOperatorMayQueryPrintAndExportButNotAddModifyDeleteOrApprove()
         {
-            Stocked(NewSpec());
+            Stocked(NewItem());
             var issue = new M.CK_T_OutEnter { cNo = "0", cSubstationNo = "01", dDate = DateTime.Today, cArticles = "办公用品", cRuName = "测试员" };
             Assert.Equal(1, new B.CK_T_OutEnter().Add(issue));
             var undo = new M.CK_T_UndoEnter { cNo = "0", cSubstationNo = "01", dDate = DateTime.Today, cArticles = "办公用品", cRuName = "测试员" };
