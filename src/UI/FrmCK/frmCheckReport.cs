@@ -918,11 +918,11 @@ namespace UI.FrmCK
         {
             if (cbbArticlesQuery.Text.Trim() != "")
             {
-                dvType.RowFilter = "cArticles='" + cbbArticlesQuery.Text.Trim() + "'";
+                dvType.RowFilter = "len(cNormNo)=3 AND cArticles='" + cbbArticlesQuery.Text.Trim() + "'";
             }
             else
             {
-                dvType.RowFilter = "cArticles is not null";
+                dvType.RowFilter = "len(cNormNo)=3 AND cArticles is not null";
             }
             cbbTypeQuery.DataSource = dvType;
             cbbTypeQuery.DisplayMember = "cLastNorm";
@@ -1035,6 +1035,11 @@ namespace UI.FrmCK
             {
                 decimal qty = GetCellNumber(row, "fTheActualQty01");
                 decimal price = GetCellNumber(row, "fTheActualQty02");
+                if (price == 0)
+                {
+                    price = GetCellNumber(row, "fBookEntry02");
+                    ds.Tables[0].Rows[row]["fTheActualQty02"] = price.ToString();
+                }
                 decimal amount = commonbase.GetNumber((qty * price).ToString(), 2);
                 ds.Tables[0].Rows[row]["fTheActualQty03"] = amount.ToString();
             }
@@ -1063,6 +1068,7 @@ namespace UI.FrmCK
             // ones.
             if (chkTotalClear.Checked)
             {
+                getTotalClear();
                 getTotal();
                 return;
             }
