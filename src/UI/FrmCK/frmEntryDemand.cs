@@ -585,8 +585,8 @@ namespace UI.FrmCK
         private void tsRefresh_Click(object sender, EventArgs e)
         {
             DataAction = 3;
-            // Only the box is reset here. pagemodel.PageIndex keeps its value until ShowInfo
-            // clamps it.
+            // The box and pagemodel.PageIndex are both reset to the first page here.
+            pagemodel.PageIndex = 1;
             tsPageIndex.Text = "1";
             ShowInfo();
             LoadPower();
@@ -630,9 +630,15 @@ namespace UI.FrmCK
         {
             if (e.KeyChar == '\r')
             {
-                // The digit-only key filter runs on the other keys, but an empty box still reaches
-                // int.Parse here when Enter is pressed.
-                pagemodel.PageIndex = int.Parse(tsPageIndex.Text);
+                // The digit-only key filter runs on the other keys. An empty box on Enter keeps
+                // the current page and shows it again in the box.
+                int iPageIndex;
+                if (!int.TryParse(tsPageIndex.Text, out iPageIndex))
+                {
+                    iPageIndex = pagemodel.PageIndex;
+                    tsPageIndex.Text = iPageIndex.ToString();
+                }
+                pagemodel.PageIndex = iPageIndex;
                 ShowInfo();
             }
             else
