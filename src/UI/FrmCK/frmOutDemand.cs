@@ -360,15 +360,16 @@ namespace UI.FrmCK
                 str += " AND dDate <= '" + dtpDateQuery3.Value + "'";
             }
 
-            // "所有数据" is sent as page size 0. Any other entry is parsed as a number, and a number
-            // that is zero or less is reset to 50.
+            // "所有数据" is sent as page size 0. Any other entry is parsed as a number, and an entry
+            // that is not a number, or is zero or less, is reset to 50.
             if (tsPageSize.Text == "所有数据")
             {
                 pagemodel.PageSize = 0;
             }
             else
             {
-                if (int.Parse(tsPageSize.Text) <= 0)
+                int pageSize;
+                if (!int.TryParse(tsPageSize.Text, out pageSize) || pageSize <= 0)
                 {
                     tsPageSize.Text = "50";
                 }
@@ -391,6 +392,12 @@ namespace UI.FrmCK
             // pagemodel is passed by ref, and its counts are updated for the status text and the
             // row numbers.
             ds = bll.GetListOutDemand(str, ref pagemodel);
+            if (pagemodel.PageIndex > pagemodel.PageCount && pagemodel.PageCount > 0)
+            {
+                pagemodel.PageIndex = pagemodel.PageCount;
+                tsPageIndex.Text = pagemodel.PageIndex.ToString();
+                ds = bll.GetListOutDemand(str, ref pagemodel);
+            }
             dgvTable.DataSource = ds.Tables[0].DefaultView;
 
             // Totals are built and the first cell is selected only when rows exist. getTotal reads
@@ -701,7 +708,15 @@ namespace UI.FrmCK
             {
                 // The typed page is parsed as an integer, and ShowInfo clamps it to the valid
                 // range.
-                pagemodel.PageIndex = int.Parse(tsPageIndex.Text);
+                int pageIndex;
+                if (int.TryParse(tsPageIndex.Text, out pageIndex))
+                {
+                    pagemodel.PageIndex = pageIndex;
+                }
+                else
+                {
+                    tsPageIndex.Text = pagemodel.PageIndex.ToString();
+                }
                 ShowInfo();
                 return;
             }
