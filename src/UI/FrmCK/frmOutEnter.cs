@@ -1641,6 +1641,7 @@ namespace UI.FrmCK
         private void tsRefresh_Click(object sender, EventArgs e)
         {
             DataAction = 3;
+            pagemodel.PageIndex = 1;
             tsPageIndex.Text = "1";
             ClearText();
             ShowInfo();
@@ -1781,9 +1782,9 @@ namespace UI.FrmCK
         private void dgvTable_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // bTableRow is updated before the mode check, so the detail panel follows the
-            // selection in every mode; a header click gives RowIndex -1, which ShowInfo(int)
-            // ignores.
-            if (bTableRow != e.RowIndex)
+            // selection in every mode; a header click gives RowIndex -1, which leaves the
+            // selection as it was.
+            if (bTableRow != e.RowIndex && e.RowIndex >= 0)
             {
                 bTableRow = e.RowIndex;
                 ShowInfo(bTableRow);
@@ -1830,7 +1831,9 @@ namespace UI.FrmCK
             {
                 // Pressing Enter jumps to the typed page; ShowInfo clamps values below 1 or past
                 // the last page.
-                pagemodel.PageIndex = int.Parse(tsPageIndex.Text);
+                int iPage;
+                int.TryParse(tsPageIndex.Text, out iPage);
+                pagemodel.PageIndex = iPage;
                 ShowInfo();
             }
             else
