@@ -217,7 +217,8 @@ namespace UI.FrmCK
             // A zero quantity is refused here. A quantity above stock is refused by the next
             // check, so an accepted line has a quantity greater than zero and no larger than
             // on-hand stock.
-            if (Convert.ToDecimal(txtQuantity.Text.Trim()) == 0)
+            decimal enteredQuantity;
+            if (!decimal.TryParse(txtQuantity.Text.Trim(), out enteredQuantity) || enteredQuantity == 0)
             {
                 commonbase.MessageBoxShowCheck("数量");
                 txtQuantity.Focus();
@@ -226,7 +227,7 @@ namespace UI.FrmCK
             // Tag holds the row's on-hand quantity, set by ShowInfo(int), and it caps the entry
             // only while bOESID is 0, meaning a new line. For an existing line, GetShow makes the
             // quantity read-only, so no cap is needed. The text is parsed with Convert.ToDecimal,
-            // so a blank or non-numeric quantity throws here instead of showing a message.
+            // and the check above has already refused a blank or non-numeric quantity.
             if (modelChild.bOESID == 0 && Convert.ToDecimal(txtQuantity.Text.ToString()) > Convert.ToDecimal(txtQuantity.Tag.ToString()))
             {
                 commonbase.MessageBoxShow("数量超出现有量，请重新输入！");
@@ -323,9 +324,10 @@ namespace UI.FrmCK
             }
             else
             {
-                // int.Parse throws on any non-numeric page-size text other than the "all data"
-                // item. Values of zero or less are reset to 50.
-                if (int.Parse(tsPageSize.Text) <= 0)
+                // Blank or non-numeric page-size text other than the "all data" item, and values
+                // of zero or less, are reset to 50.
+                int pageSize;
+                if (!int.TryParse(tsPageSize.Text, out pageSize) || pageSize <= 0)
                 {
                     tsPageSize.Text = "50";
                 }
@@ -694,9 +696,11 @@ namespace UI.FrmCK
         {
             if (e.KeyChar == '\r')
             {
-                // int.Parse throws on empty text, because only a press of Enter is handled before
-                // the digit filter. ShowInfo clamps values that are out of range.
-                pagemodel.PageIndex = int.Parse(tsPageIndex.Text);
+                // Empty or unparsable text gives 0, which ShowInfo raises to 1. ShowInfo clamps
+                // values that are out of range.
+                int pageIndex;
+                int.TryParse(tsPageIndex.Text, out pageIndex);
+                pagemodel.PageIndex = pageIndex;
                 ShowInfo();
                 return;
             }
