@@ -296,6 +296,8 @@ namespace UI.FrmCK
         private void tsQuery_Click(object sender, EventArgs e)
         {
             DataAction = DA_Query;
+            pagemodel.PageIndex = 1;
+            tsPageIndex.Text = pagemodel.PageIndex.ToString();
             ShowInfo();
             ShowPower();
         }
@@ -532,7 +534,7 @@ namespace UI.FrmCK
             {
                 // The specification list is narrowed to entries whose cLastName contains the
                 // chosen item text.
-                dvNorm.RowFilter = "cLastName like '%" + cbbVarietyQuery.Text.Trim() + "%'";
+                dvNorm.RowFilter = "cLastName like '%" + cbbVarietyQuery.Text.Trim().Replace("'", "''") + "%'";
             }
             else
             {
