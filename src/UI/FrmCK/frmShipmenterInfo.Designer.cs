@@ -1038,15 +1038,16 @@ namespace UI.FrmCK
                     txtShipmenter.Tag = bTableID;
                     break;
                 case 1:        // 修改
-                    ds.Tables[0].Rows[bTableRow]["cShipmenter"] = txtShipmenter.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cContacts"] = txtContacts.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cTel"] = txtTel.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cAddress"] = txtAddress.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cCredibility"] = cbbCredibility.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cChecker"] = txtChecker.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cRemarks"] = txtRemarks.Text.Trim();
+                    dr = ds.Tables[0].DefaultView[bTableRow].Row;
+                    dr["cShipmenter"] = txtShipmenter.Text.Trim();
+                    dr["cContacts"] = txtContacts.Text.Trim();
+                    dr["cTel"] = txtTel.Text.Trim();
+                    dr["cAddress"] = txtAddress.Text.Trim();
+                    dr["cCredibility"] = cbbCredibility.Text.Trim();
+                    dr["cChecker"] = txtChecker.Text.Trim();
+                    dr["cRemarks"] = txtRemarks.Text.Trim();
                     txtRuName.Text = login.getLoginName;
-                    ds.Tables[0].Rows[bTableRow]["cRuName"] = txtRuName.Text.Trim();
+                    dr["cRuName"] = txtRuName.Text.Trim();
                     break;
             }
         }
@@ -1080,7 +1081,7 @@ namespace UI.FrmCK
                 {
                     commonbase.MessageBoxShowSave("删除", result);
                     // 删除正常
-                    ds.Tables[0].Rows[bTableRow].Delete();
+                    ds.Tables[0].DefaultView[bTableRow].Row.Delete();
                     ds.Tables[0].AcceptChanges();
                 }
                 DataAction = 3;  // 查询
@@ -1277,6 +1278,8 @@ namespace UI.FrmCK
         // 单击单元格
         private void dgvTable_CellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
             bTableRow = e.RowIndex;
             ShowInfo(bTableRow);
         }
@@ -1285,7 +1288,8 @@ namespace UI.FrmCK
         {
             if (e.KeyChar == 13)
             {
-                pagemodel.PageIndex = int.Parse(tsPageIndex.Text);
+                int iPageIndex;
+                pagemodel.PageIndex = int.TryParse(tsPageIndex.Text, out iPageIndex) ? iPageIndex : 0;
                 ShowInfo();
             }
             else
