@@ -4,6 +4,7 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using Common;
 using Maticsoft.Model.Public;
 using Maticsoft.BLL.Main;
@@ -247,10 +248,10 @@ namespace UI.FrmCK
             //日期
             if (chkDate.Checked == true)
             {
-                // The picker values are written into the condition as text, using the current
-                // culture's date format.
-                sqlWhere = sqlWhere + " AND dDate >= '" + dtpDateQuery1.Value + "'";
-                sqlWhere = sqlWhere + " AND dDate <= '" + dtpDateQuery3.Value + "'";
+                // The picker dates are written into the condition as text in the yyyyMMdd format,
+                // and the upper bound includes the whole of the last day.
+                sqlWhere = sqlWhere + " AND dDate >= '" + dtpDateQuery1.Value.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
+                sqlWhere = sqlWhere + " AND dDate < '" + dtpDateQuery3.Value.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
             }
             //分页数据控制
             if (tsPageSize.Text == "所有数据")
@@ -260,9 +261,10 @@ namespace UI.FrmCK
             }
             else
             {
-                // A page size of zero or less is reset to 50, and the box is rewritten so the user
-                // sees the value actually used.
-                if (int.Parse(tsPageSize.Text) <= 0)
+                // A page size that is empty, not a number, or zero or less is reset to 50, and the
+                // box is rewritten so the user sees the value actually used.
+                int iPageSize;
+                if (!int.TryParse(tsPageSize.Text, out iPageSize) || iPageSize <= 0)
                 {
                     tsPageSize.Text = "50";
                 }
@@ -433,7 +435,9 @@ namespace UI.FrmCK
             if (e.KeyChar == 13)
             {
                 // The typed page number is used as entered. ShowInfo clamps it to the valid range.
-                pagemodel.PageIndex = int.Parse(tsPageIndex.Text);
+                int iPageIndex;
+                int.TryParse(tsPageIndex.Text, out iPageIndex);
+                pagemodel.PageIndex = iPageIndex;
                 ShowInfo();
             }
             else
