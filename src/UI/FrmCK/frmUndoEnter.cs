@@ -1775,7 +1775,7 @@ namespace UI.FrmCK
         {
             // bTableRow follows the click in every mode. In add and modify modes the grid is
             // disabled, so the row being edited cannot change here.
-            if (bTableRow != e.RowIndex)
+            if (bTableRow != e.RowIndex && e.RowIndex >= 0)
             {
                 bTableRow = e.RowIndex;
                 ShowInfo(bTableRow);
@@ -1964,6 +1964,7 @@ namespace UI.FrmCK
         {
             int i = e.RowIndex;
             int j = e.ColumnIndex;
+            if (i < 0) { return; }
 
             if (DataAction == 4)
             {
