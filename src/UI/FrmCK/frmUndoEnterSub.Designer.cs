@@ -1262,7 +1262,8 @@ namespace UI.FrmCK
             }
             else
             {
-                if (int.Parse(tsPageSize.Text) <= 0)
+                int iPageSize;
+                if (!int.TryParse(tsPageSize.Text, out iPageSize) || iPageSize <= 0)
                 {
                     tsPageSize.Text = "50";
                 }
@@ -1511,7 +1512,9 @@ namespace UI.FrmCK
         {
             if (e.KeyChar == '\r')
             {
-                pagemodel.PageIndex = int.Parse(tsPageIndex.Text);
+                int iPageIndex;
+                int.TryParse(tsPageIndex.Text, out iPageIndex);
+                pagemodel.PageIndex = iPageIndex;
                 ShowInfo();
             }
             else
