@@ -1989,10 +1989,9 @@ namespace UI.FrmCK
             //供货单位
             if (cbbVendor.Text.Trim() != "")
             {
-                // FindString matches on a prefix, so typed text that only begins an existing
-                // vendor name passes here. In that case SetClientName then finds no exact match
-                // and leaves cClientNo null.
-                int i1 = cbbVendor.FindString(cbbVendor.Text.Trim());
+                // FindStringExact requires the whole vendor name, so text that only begins an
+                // existing vendor name is rejected here.
+                int i1 = cbbVendor.FindStringExact(cbbVendor.Text.Trim());
                 if (i1 == -1)
                 {
                     commonbase.MessageBoxShow("供货单位输入不正确，请重新选择！");
@@ -2387,23 +2386,24 @@ namespace UI.FrmCK
                 #endregion
                 #region case 1
                 case 1:
-                    // bTableRow indexes the DataTable and the grid alike, which holds only while
-                    // the grid is unsorted.
-                    ds.Tables[0].Rows[bTableRow]["cNo"] = txtNo.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["dDate"] = dtpDate.Value;
-                    ds.Tables[0].Rows[bTableRow]["cClientNo"] = model.cClientNo;
-                    ds.Tables[0].Rows[bTableRow]["cClientName"] = cbbVendor.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cPactionNo"] = txtPactionNo.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cInvoiceNo"] = txtInvoiceNo.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cRemarks"] = txtRemarks.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cArticles"] = cbbArticles.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cPayType"] = cbbPayType.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["fTotal"] = txtTotal.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cChecker"] = cbbChecker.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cBuyer"] = cbbBuyer.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cKeeper"] = cbbKeeper.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cSubstationNo"] = login.getLoginCompanyNo;
-                    ds.Tables[0].Rows[bTableRow]["cRuName"] = login.getLoginName;
+                    // bTableRow is a grid index, so the DataTable row is taken from the grid row,
+                    // which holds whether or not the grid is sorted.
+                    dr = ((DataRowView)dgvTable.Rows[bTableRow].DataBoundItem).Row;
+                    dr["cNo"] = txtNo.Text.Trim();
+                    dr["dDate"] = dtpDate.Value;
+                    dr["cClientNo"] = model.cClientNo;
+                    dr["cClientName"] = cbbVendor.Text.Trim();
+                    dr["cPactionNo"] = txtPactionNo.Text.Trim();
+                    dr["cInvoiceNo"] = txtInvoiceNo.Text.Trim();
+                    dr["cRemarks"] = txtRemarks.Text.Trim();
+                    dr["cArticles"] = cbbArticles.Text.Trim();
+                    dr["cPayType"] = cbbPayType.Text.Trim();
+                    dr["fTotal"] = txtTotal.Text.Trim();
+                    dr["cChecker"] = cbbChecker.Text.Trim();
+                    dr["cBuyer"] = cbbBuyer.Text.Trim();
+                    dr["cKeeper"] = cbbKeeper.Text.Trim();
+                    dr["cSubstationNo"] = login.getLoginCompanyNo;
+                    dr["cRuName"] = login.getLoginName;
                     break;
                 #endregion
             }
@@ -2489,7 +2489,7 @@ namespace UI.FrmCK
         {
             // bChildRow may still point past the end after rows are deleted, so out-of-range
             // values are ignored.
-            if (bChildRow < dgvTableChild.Rows.Count)
+            if (bChildRow >= 0 && bChildRow < dgvTableChild.Rows.Count)
             {
                 // A line already issued from stock cannot be edited. OutInfoChild reads the line
                 // at bChildRow.
@@ -2575,7 +2575,7 @@ namespace UI.FrmCK
                     if (iRecordChild > 0)
                     {
                         commonbase.MessageBoxShowSave("删除",(long)iRecord);
-                        ds.Tables[0].Rows[bTableRow].Delete();
+                        ((DataRowView)dgvTable.Rows[bTableRow].DataBoundItem).Row.Delete();
                         ds.Tables[0].AcceptChanges();
                     }
                 }
@@ -2755,6 +2755,13 @@ namespace UI.FrmCK
         // 返回
         private void tsUndo_Click(object sender, System.EventArgs e)
         {
+            // Unsaved approval changes are dropped by reloading the list.
+            if (DataAction == 4 || DataAction == 5)
+            {
+                chkKeep.Checked = false;
+                chkCheck.Checked = false;
+                ShowInfo();
+            }
             DataAction = 3;
             if (int.Parse(dgvTable.RowCount.ToString()) > 0)
             {
@@ -3090,7 +3097,7 @@ namespace UI.FrmCK
         // 主表单
         private void dgvTable_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (bTableRow != e.RowIndex)
+            if (e.RowIndex >= 0 && bTableRow != e.RowIndex)
             {
                 bTableRow = e.RowIndex;
                 ShowInfo(bTableRow);
@@ -3119,9 +3126,14 @@ namespace UI.FrmCK
         {
             if (e.KeyChar == (char)13)
             {
-                // int.Parse throws on empty text. The key filter below limits what can be typed.
-                pagemodel.PageIndex = int.Parse(tsPageIndex.Text);
-                ShowInfo();
+                // Text that is not a number, such as an empty box, is ignored. The key filter below
+                // limits what can be typed.
+                int iPageIndex;
+                if (int.TryParse(tsPageIndex.Text, out iPageIndex))
+                {
+                    pagemodel.PageIndex = iPageIndex;
+                    ShowInfo();
+                }
             }
             else
             {
@@ -3256,6 +3268,7 @@ namespace UI.FrmCK
         {
             int iRow = e.RowIndex;
             int iColumn = e.ColumnIndex;
+            if (iRow < 0) { return; }
             // The column is matched by header text, so renaming that header breaks approval
             // toggling. An empty approver name means unapproved, and a click flips the state.
             if (DataAction == 4 && dgvTable.Columns[iColumn].HeaderText == "仓库审核")
