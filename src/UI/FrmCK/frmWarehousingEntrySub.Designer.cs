@@ -1248,13 +1248,14 @@ namespace UI.FrmCK
                 this.txtCode.Focus();
                 return false;
             }
-            if (Convert.ToDecimal(this.txtQuantity.Text.Trim()) == 0)
+            decimal dCheckValue;
+            if (!decimal.TryParse(this.txtQuantity.Text.Trim(), out dCheckValue) || dCheckValue == 0)
             {
                 this.commonbase.MessageBoxShowCheck("数量");
                 this.txtQuantity.Focus();
                 return false;
             }
-            if (Convert.ToDecimal(this.txtPiecePrice.Text.Trim()) == 0)
+            if (!decimal.TryParse(this.txtPiecePrice.Text.Trim(), out dCheckValue) || dCheckValue == 0)
             {
                 this.commonbase.MessageBoxShowCheck("购入单价");
                 this.txtPiecePrice.Focus();
@@ -1330,7 +1331,8 @@ namespace UI.FrmCK
                 this.pagemodel.PageSize = 0;
             else
             {
-                if (int.Parse(this.tsPageSize.Text) <= 0)
+                int iPageSize;
+                if (!int.TryParse(this.tsPageSize.Text, out iPageSize) || iPageSize <= 0)
                     this.tsPageSize.Text = "50";
                 this.pagemodel.PageSize = int.Parse(this.tsPageSize.Text);
             }
@@ -1667,7 +1669,9 @@ namespace UI.FrmCK
         {
             if (e.KeyChar == '\r')
             {
-                this.pagemodel.PageIndex = int.Parse(this.tsPageIndex.Text);
+                int iPageIndex;
+                int.TryParse(this.tsPageIndex.Text, out iPageIndex);
+                this.pagemodel.PageIndex = iPageIndex;
                 this.ShowInfo();
                 return;
             }
@@ -1706,11 +1710,11 @@ namespace UI.FrmCK
         {
             if (this.cbbTypeQuery.Text.Trim() != "")
             {
-                this.dvVariety.RowFilter = "cLastNorm like '" + commonbase.Left(this.cbbTypeQuery.Text.Trim(), 3) + "%'";
+                this.dvVariety.RowFilter = "len(cNormNo)=7 and cArticles='" + this.txtArticles.Text.Trim() + "' and cLastNorm like '" + commonbase.Left(this.cbbTypeQuery.Text.Trim(), 3) + "%'";
             }
             else
             {
-                this.dvVariety.RowFilter = "cLastNorm is not null";
+                this.dvVariety.RowFilter = "len(cNormNo)=7 and cArticles='" + this.txtArticles.Text.Trim() + "' and cLastNorm is not null";
             }
             this.cbbVarietyQuery.DataSource = this.dvVariety;
             this.cbbVarietyQuery.DisplayMember = "cVarietyNorm";
@@ -1726,11 +1730,11 @@ namespace UI.FrmCK
         {
             if (this.cbbVarietyQuery.Text.Trim() != "")
             {
-                this.dvNorm.RowFilter = "cLastName like '%" + cbbVarietyQuery.Text.Trim() + "%'";
+                this.dvNorm.RowFilter = "len(cNormNo)=10 and cArticles='" + this.txtArticles.Text.Trim() + "' and cLastName like '%" + cbbVarietyQuery.Text.Trim() + "%'";
             }
             else
             {
-                this.dvNorm.RowFilter = "cLastName is not null";
+                this.dvNorm.RowFilter = "len(cNormNo)=10 and cArticles='" + this.txtArticles.Text.Trim() + "' and cLastName is not null";
             }
             this.cbbNormQuery.DataSource = this.dvNorm;
             this.cbbNormQuery.DisplayMember = "cVarietyNorm";
