@@ -297,7 +297,8 @@ namespace UI.FrmCK
             }
             else
             {
-                if (int.Parse(tsPageSize.Text) <= 0)
+                int iPageSize;
+                if (!int.TryParse(tsPageSize.Text, out iPageSize) || iPageSize <= 0)
                 {
                     tsPageSize.Text = "50";
                 }
@@ -610,7 +611,9 @@ namespace UI.FrmCK
             // Enter (13) jumps to the typed page. Other keys go through txtKeyPress.
             if (e.KeyChar == (char)13)
             {
-                pagemodel.PageIndex = int.Parse(tsPageIndex.Text);
+                int iPageIndex;
+                int.TryParse(tsPageIndex.Text, out iPageIndex);
+                pagemodel.PageIndex = iPageIndex;
                 ShowInfo();
             }
             else

@@ -628,9 +628,9 @@ namespace UI.FrmCK
             }
             else
             {
-                // A non-numeric page size throws here; typing is limited by txtKeyPress, but that
-                // does not cover a value picked from the list.
-                if (int.Parse(tsPageSize.Text) <= 0)
+                // A blank, non-numeric or non-positive page size is reset to 50 before it is used.
+                int iPageSize;
+                if (!int.TryParse(tsPageSize.Text, out iPageSize) || iPageSize <= 0)
                 {
                     tsPageSize.Text = "50";
                 }

@@ -964,7 +964,8 @@ namespace UI.FrmCK
                 pagemodel.PageSize = 0;
             else
             {
-                if (int.Parse(tsPageSize.Text) <= 0)
+                int iPageSize;
+                if (!int.TryParse(tsPageSize.Text, out iPageSize) || iPageSize <= 0)
                     tsPageSize.Text = "50";
                 pagemodel.PageSize = int.Parse(tsPageSize.Text);
             }

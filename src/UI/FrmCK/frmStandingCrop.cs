@@ -257,9 +257,9 @@ namespace UI.FrmCK
             }
             else
             {
-                // A non-numeric page size makes int.Parse throw here. Entering zero or a negative
-                // value resets the size to 50 before it is used.
-                if (int.Parse(tsPageSize.Text) <= 0)
+                // A blank, non-numeric, zero or negative page size is reset to 50 before it is used.
+                int iPageSize;
+                if (!int.TryParse(tsPageSize.Text, out iPageSize) || iPageSize <= 0)
                 {
                     tsPageSize.Text = "50";
                 }
@@ -452,8 +452,10 @@ namespace UI.FrmCK
             if (e.KeyChar == '\r')
             {
                 // Keys other than Enter go through txtKeyPress, which limits what can be typed.
-                // Enter on an empty box still makes int.Parse throw.
-                pagemodel.PageIndex = int.Parse(tsPageIndex.Text);
+                // An empty box gives 0, which ShowInfo raises to 1.
+                int iPageIndex;
+                int.TryParse(tsPageIndex.Text, out iPageIndex);
+                pagemodel.PageIndex = iPageIndex;
                 ShowInfo();
             }
             else commonbase.txtKeyPress(sender, e);

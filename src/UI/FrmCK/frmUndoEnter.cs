@@ -643,9 +643,9 @@ namespace UI.FrmCK
             }
             else
             {
-                // Zero or negative sizes are reset to 50. Non-numeric text would make int.Parse
-                // throw; the key handler limits typing to digits.
-                if (int.Parse(tsPageSize.Text) <= 0)
+                // Blank, non-numeric, zero or negative sizes are reset to 50.
+                int iPageSize;
+                if (!int.TryParse(tsPageSize.Text, out iPageSize) || iPageSize <= 0)
                 {
                     tsPageSize.Text = "50";
                 }
@@ -1814,7 +1814,9 @@ namespace UI.FrmCK
             if (e.KeyChar == 13)
             {
                 //获得要显示的页数
-                pagemodel.PageIndex = int.Parse(tsPageIndex.Text);
+                int iPageIndex;
+                int.TryParse(tsPageIndex.Text, out iPageIndex);
+                pagemodel.PageIndex = iPageIndex;
                 ShowInfo();
             }
             else

@@ -432,7 +432,8 @@ namespace UI.FrmCK
             }
             else
             {
-                if (int.Parse(tsPageSize.Text) <= 0)
+                int iPageSize;
+                if (!int.TryParse(tsPageSize.Text, out iPageSize) || iPageSize <= 0)
                 {
                     tsPageSize.Text = "50";//每页记录数量
                 }
@@ -952,7 +953,9 @@ namespace UI.FrmCK
             {
                 // Enter jumps to the typed page; ShowInfo clamps out-of-range values. Other keys
                 // are filtered by txtKeyPress.
-                pagemodel.PageIndex = int.Parse(tsPageIndex.Text);
+                int iPageIndex;
+                int.TryParse(tsPageIndex.Text, out iPageIndex);
+                pagemodel.PageIndex = iPageIndex;
                 ShowInfo();
                 return;
             }

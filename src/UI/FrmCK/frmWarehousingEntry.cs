@@ -2268,9 +2268,9 @@ namespace UI.FrmCK
             }
             else
             {
-                // int.Parse throws on text that is not a number. Zero or a negative size is reset
-                // to 50 before use.
-                if (int.Parse(tsPageSize.Text) <= 0)
+                // Text that is not a number, zero or a negative size is reset to 50 before use.
+                int iPageSize;
+                if (!int.TryParse(tsPageSize.Text, out iPageSize) || iPageSize <= 0)
                 {
                     tsPageSize.Text = "50";
                 }
