@@ -637,6 +637,7 @@ namespace UI.FrmCK
         private void tsRefresh_Click(object sender, EventArgs e)
         {
             DataAction = 3;
+            pagemodel.PageIndex = 1;
             tsPageIndex.Text = "1";
             ClearText();
             ShowInfo();

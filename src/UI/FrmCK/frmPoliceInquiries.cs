@@ -407,8 +407,9 @@ namespace UI.FrmCK
         private void tsRefresh_Click(object sender, EventArgs e)
         {
             DataAction = DA_Query;
+            pagemodel.PageIndex = 1;
             tsPageIndex.Text = "1";
-            // Refresh only resets the page box and the permissions; the grid is reloaded on the
+            // Refresh only resets the page and the permissions; the grid is reloaded on the
             // next query.
             LoadPower();
             ShowPower();

@@ -416,8 +416,9 @@ namespace UI.FrmCK
         private void tsRefresh_Click(object sender, System.EventArgs e)
         {
             DataAction = 3;
-            // Refresh resets only the page box and the toolbar state; it does not run the query
+            // Refresh resets only the page and the toolbar state; it does not run the query
             // again.
+            pagemodel.PageIndex = 1;
             tsPageIndex.Text = "1";
 
             this.LoadPower();

@@ -390,8 +390,9 @@ namespace UI.FrmCK
         private void tsRefresh_Click(object sender, EventArgs e)
         {
             DataAction = 3;
-            // This resets the page box and the permissions but does not rerun the query. The grid
+            // This resets the page and the permissions but does not rerun the query. The grid
             // keeps its current rows until Query is pressed.
+            pagemodel.PageIndex = 1;
             tsPageIndex.Text = "1";
             LoadPower();
             ShowPower();

@@ -399,6 +399,7 @@ namespace UI.FrmCK
             DataAction = 3;
             // Resets the page index and permissions but does not re-query. The report is reloaded
             // only by the query button.
+            pagemodel.PageIndex = 1;
             tsPageIndex.Text = "1";
             LoadPower();
             ShowPower();

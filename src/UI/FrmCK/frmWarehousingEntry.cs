@@ -2971,7 +2971,8 @@ namespace UI.FrmCK
         private void tsRefresh_Click(object sender, System.EventArgs e)
         {
             DataAction = 3;
-            // Only the text box is reset. pagemodel.PageIndex keeps its old value for this query.
+            // The page box and pagemodel.PageIndex both go back to the first page.
+            pagemodel.PageIndex = 1;
             tsPageIndex.Text = "1";
             ClearText();
             ShowInfo();

@@ -1616,6 +1616,7 @@ namespace UI.FrmCK
         private void tsRefresh_Click(object sender, EventArgs e)
         {
             this.DataAction = 3;
+            this.pagemodel.PageIndex = 1;
             this.tsPageIndex.Text = "1";
             this.ClearText();
             this.ShowInfo();
