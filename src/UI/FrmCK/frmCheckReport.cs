@@ -1038,10 +1038,10 @@ namespace UI.FrmCK
                 if (price == 0)
                 {
                     price = GetCellNumber(row, "fBookEntry02");
-                    ds.Tables[0].Rows[row]["fTheActualQty02"] = price.ToString();
+                    ds.Tables[0].DefaultView[row].Row["fTheActualQty02"] = price.ToString();
                 }
                 decimal amount = commonbase.GetNumber((qty * price).ToString(), 2);
-                ds.Tables[0].Rows[row]["fTheActualQty03"] = amount.ToString();
+                ds.Tables[0].DefaultView[row].Row["fTheActualQty03"] = amount.ToString();
             }
         }
 

@@ -380,11 +380,11 @@ namespace UI.FrmCK
                     break;
 
                 case 1: // 1:修改操作
-                    ds.Tables[0].Rows[bTableRow]["cProjectType"] = cbbProjectType.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cProject"] = txtProject.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cRemarks"] = txtRemarks.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["cProjectType"] = cbbProjectType.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["cProject"] = txtProject.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["cRemarks"] = txtRemarks.Text.Trim();
                     txtRuName.Text = login.getLoginName;
-                    ds.Tables[0].Rows[bTableRow]["cRuName"] = txtRuName.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["cRuName"] = txtRuName.Text.Trim();
                     break;
             }
         }
@@ -418,7 +418,7 @@ namespace UI.FrmCK
                     commonbase.MessageBoxShowSave("删除", bResult);
                     // Delete then AcceptChanges removes the row from the table outright, so the
                     // grid drops it and row indexes close up.
-                    ds.Tables[0].Rows[bTableRow].Delete();
+                    ds.Tables[0].DefaultView[bTableRow].Row.Delete();
                     ds.Tables[0].AcceptChanges();
                 }
                 DataAction = 3;
@@ -593,6 +593,8 @@ namespace UI.FrmCK
 
         private void dgvTable_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
             bTableRow = e.RowIndex;
             ShowInfo(bTableRow);
         }

@@ -755,17 +755,17 @@ namespace UI.FrmCK
                 case 1: //修改
                     // Only fields the user can edit are written back; the approval columns of row
                     // bTableRow are left as they are.
-                    ds.Tables[0].Rows[bTableRow]["cNo"] = txtNo.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["dDate"] = dtpDate.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cArticles"] = cbbArticles.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cRemarks"] = txtRemarks.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["fTotal"] = txtTotal.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cKeeper"] = login.getLoginName;
-                    ds.Tables[0].Rows[bTableRow]["cSubstationNo"] = login.getLoginCompanyNo; //系统自动生成
-					ds.Tables[0].Rows[bTableRow]["cRuName"] = login.getLoginName; //系统自动生成
-                    ds.Tables[0].Rows[bTableRow]["cUseFirm"] = cbbUseFirm.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cUser"] = cbbUser.Text.Trim();
-					ds.Tables[0].Rows[bTableRow]["cSubstationNo"] = login.getLoginCompanyNo;
+                    ds.Tables[0].DefaultView[bTableRow].Row["cNo"] = txtNo.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["dDate"] = dtpDate.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["cArticles"] = cbbArticles.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["cRemarks"] = txtRemarks.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["fTotal"] = txtTotal.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["cKeeper"] = login.getLoginName;
+                    ds.Tables[0].DefaultView[bTableRow].Row["cSubstationNo"] = login.getLoginCompanyNo; //系统自动生成
+					ds.Tables[0].DefaultView[bTableRow].Row["cRuName"] = login.getLoginName; //系统自动生成
+                    ds.Tables[0].DefaultView[bTableRow].Row["cUseFirm"] = cbbUseFirm.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["cUser"] = cbbUser.Text.Trim();
+					ds.Tables[0].DefaultView[bTableRow].Row["cSubstationNo"] = login.getLoginCompanyNo;
                     break;
             }
         }
@@ -971,7 +971,7 @@ namespace UI.FrmCK
                         // Delete followed by AcceptChanges drops the row from the cached table
                         // with no pending change left, so a later bll.Save on ds will not try to
                         // delete it again.
-                        ds.Tables[0].Rows[bTableRow].Delete();
+                        ds.Tables[0].DefaultView[bTableRow].Row.Delete();
                         ds.Tables[0].AcceptChanges();
                     }
                 }
@@ -2006,6 +2006,7 @@ namespace UI.FrmCK
         {
             int iRow = e.RowIndex;
             int iColumn = e.ColumnIndex;
+            if (iRow < 0) { return; }
             // One approval can be toggled per click: an empty approver name sets the flag, name
             // and time, and any name clears all three back to 0, null and DBNull. The column is
             // matched by header text, so renaming the header turns this off.

@@ -794,17 +794,17 @@ namespace UI.FrmCK
                 case 1:      //修改
                     // Row bTableRow of ds is assumed to still be the slip being edited; dgvTable
                     // is disabled while editing, so the selection cannot move.
-                    ds.Tables[0].Rows[bTableRow]["cNo"] = txtNo.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["dDate"] = dtpDate.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cArticles"] = cbbArticles.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cRemarks"] = txtRemarks.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["fTotal"] = txtTotal.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cKeeper"] = login.getLoginName;
-                    ds.Tables[0].Rows[bTableRow]["cSubstationNo"] = login.getLoginCompanyNo;
-                    ds.Tables[0].Rows[bTableRow]["cRuName"] = login.getLoginName;
-                    ds.Tables[0].Rows[bTableRow]["cUseFirm"] = cbbUseFirm.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cUser"] = cbbUser.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cSubstationNo"] = login.getLoginCompanyNo;
+                    ds.Tables[0].DefaultView[bTableRow].Row["cNo"] = txtNo.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["dDate"] = dtpDate.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["cArticles"] = cbbArticles.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["cRemarks"] = txtRemarks.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["fTotal"] = txtTotal.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["cKeeper"] = login.getLoginName;
+                    ds.Tables[0].DefaultView[bTableRow].Row["cSubstationNo"] = login.getLoginCompanyNo;
+                    ds.Tables[0].DefaultView[bTableRow].Row["cRuName"] = login.getLoginName;
+                    ds.Tables[0].DefaultView[bTableRow].Row["cUseFirm"] = cbbUseFirm.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["cUser"] = cbbUser.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["cSubstationNo"] = login.getLoginCompanyNo;
                     break;
             }
         }
@@ -1002,7 +1002,7 @@ namespace UI.FrmCK
                         // Delete followed by AcceptChanges drops the row from the table without
                         // leaving a pending deletion, so a later bll.Save(ds) will not send it
                         // again.
-                        ds.Tables[0].Rows[bTableRow].Delete();
+                        ds.Tables[0].DefaultView[bTableRow].Row.Delete();
                         ds.Tables[0].AcceptChanges();
                     }
                 }

@@ -551,10 +551,10 @@ namespace UI.FrmCK
                 case 1://修改
                     // Edits are written by bTableRow, which assumes the grid row index still
                     // matches the DataTable row index, with no sorting applied.
-                    ds.Tables[0].Rows[bTableRow]["cVarietyNorm"] = cbbVarietyNorm.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["fAlarmNumber"] = txtAlarmNumber.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["iOrder"] = txtOrder.Text.Trim();
-                    ds.Tables[0].Rows[bTableRow]["cRuName"] = txtRuName.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["cVarietyNorm"] = cbbVarietyNorm.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["fAlarmNumber"] = txtAlarmNumber.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["iOrder"] = txtOrder.Text.Trim();
+                    ds.Tables[0].DefaultView[bTableRow].Row["cRuName"] = txtRuName.Text.Trim();
                     if (model.iNormRange != 3)
                         //修改下级类型、物品名称
                         ModifyLastNorm();
@@ -682,7 +682,7 @@ namespace UI.FrmCK
                     DeleteLastNorm();
                     // AcceptChanges removes the deleted row at once so grid indexes stay aligned
                     // with table rows.
-                    ds.Tables[0].Rows[bTableRow].Delete();
+                    ds.Tables[0].DefaultView[bTableRow].Row.Delete();
                     ds.Tables[0].AcceptChanges();
                 }
                 DataAction = 3;
@@ -1144,6 +1144,7 @@ namespace UI.FrmCK
             {
                 int iRow = e.RowIndex;
                 int iColumn = e.ColumnIndex;
+                if (iRow < 0) { return; }
                 if (this.dgvTable.Columns[iColumn].HeaderText == "审核")
                 {
                     // A non-administrator account may not toggle range-1 rows, the same rows the
