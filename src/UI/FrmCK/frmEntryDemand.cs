@@ -668,13 +668,13 @@ namespace UI.FrmCK
         {
             if (cbbArticlesQuery.Text.Trim() != "")
             {
-                dvType.RowFilter = "cArticles='" + SqlText(cbbArticlesQuery.Text.Trim()) + "'";
+                dvType.RowFilter = "len(cNormNo)=3 AND cArticles='" + SqlText(cbbArticlesQuery.Text.Trim()) + "'";
             }
             else
             {
                 // An empty choice removes the narrowing by keeping every row with a non-null
                 // cArticles.
-                dvType.RowFilter = "cArticles is not null";
+                dvType.RowFilter = "len(cNormNo)=3 AND cArticles is not null";
             }
             cbbTypeQuery.DataSource = dvType;
             cbbTypeQuery.DisplayMember = "cLastNorm";
@@ -684,11 +684,11 @@ namespace UI.FrmCK
         {
             if (cbbTypeQuery.Text.Trim() != "")
             {
-                dvVariety.RowFilter = "cLastNorm like '" + SqlText(commonbase.Left(cbbTypeQuery.Text.Trim(), 3)) + "%'";
+                dvVariety.RowFilter = "len(cNormNo)=7 AND cLastNorm like '" + SqlText(commonbase.Left(cbbTypeQuery.Text.Trim(), 3)) + "%'";
             }
             else
             {
-                dvVariety.RowFilter = "cLastNorm is not null";
+                dvVariety.RowFilter = "len(cNormNo)=7 AND cLastNorm is not null";
             }
             cbbVarietyQuery.DataSource = dvVariety;
             cbbVarietyQuery.DisplayMember = "cVarietyNorm";
@@ -698,11 +698,11 @@ namespace UI.FrmCK
         {
             if (cbbVarietyQuery.Text.Trim() != "")
             {
-                dvNorm.RowFilter = "cLastName like '%" + SqlText(cbbVarietyQuery.Text.Trim()) + "%'";
+                dvNorm.RowFilter = "len(cNormNo)=10 AND cLastName like '%" + SqlText(cbbVarietyQuery.Text.Trim()) + "%'";
             }
             else
             {
-                dvNorm.RowFilter = "cLastName is not null";
+                dvNorm.RowFilter = "len(cNormNo)=10 AND cLastName is not null";
             }
             cbbNormQuery.DataSource = dvNorm;
             cbbNormQuery.DisplayMember = "cVarietyNorm";

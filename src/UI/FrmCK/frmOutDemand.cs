@@ -749,11 +749,11 @@ namespace UI.FrmCK
             //改变品名
             if (cbbTypeQuery.Text.Trim() != "")
             {
-                dvVariety.RowFilter = "cLastNorm like '" + commonbase.Left(cbbTypeQuery.Text.Trim(), 3) + "%'";
+                dvVariety.RowFilter = "len(cNormNo)=7 AND cLastNorm like '" + commonbase.Left(cbbTypeQuery.Text.Trim(), 3) + "%'";
             }
             else
             {
-                dvVariety.RowFilter = "cLastNorm is not null";
+                dvVariety.RowFilter = "len(cNormNo)=7 AND cLastNorm is not null";
             }
             // Rebinding and blanking the name box clears a name chosen under the previous
             // category.
@@ -771,11 +771,11 @@ namespace UI.FrmCK
             //改变规格型号
             if (cbbVarietyQuery.Text.Trim() != "")
             {
-                dvNorm.RowFilter = "cLastName like '%" + cbbVarietyQuery.Text.Trim() + "%'";
+                dvNorm.RowFilter = "len(cNormNo)=10 AND cLastName like '%" + cbbVarietyQuery.Text.Trim().Replace("'", "''") + "%'";
             }
             else
             {
-                dvNorm.RowFilter = "cLastName is not null";
+                dvNorm.RowFilter = "len(cNormNo)=10 AND cLastName is not null";
             }
             cbbNormQuery.DataSource = dvNorm;
             cbbNormQuery.DisplayMember = "cVarietyNorm";

@@ -1875,12 +1875,12 @@ namespace UI.FrmCK
             if (cbbArticlesQuery.Text.Trim() != "")
             {
                 // Choosing a category narrows the type list by cArticles; an empty choice uses "is
-                // not null", which also replaces the len(cNormNo)=3 filter set in LoadCbb.
-                dvType.RowFilter = "cArticles='" + cbbArticlesQuery.Text.Trim() + "'";
+                // not null". Both keep the len(cNormNo)=3 filter set in LoadCbb.
+                dvType.RowFilter = "len(cNormNo)=3 AND cArticles='" + cbbArticlesQuery.Text.Trim() + "'";
             }
             else
             {
-                dvType.RowFilter = "cArticles is not null";
+                dvType.RowFilter = "len(cNormNo)=3 AND cArticles is not null";
             }
             cbbTypeQuery.DataSource = dvType;
             cbbTypeQuery.DisplayMember = "cLastNorm";
@@ -1899,11 +1899,11 @@ namespace UI.FrmCK
             {
                 // The variety list is narrowed by the first three characters of the chosen type,
                 // the same prefix used when querying.
-                dvVariety.RowFilter = "cLastNorm like '" + commonbase.Left(cbbTypeQuery.Text.Trim(), 3) + "%'";
+                dvVariety.RowFilter = "len(cNormNo)=7 AND cLastNorm like '" + commonbase.Left(cbbTypeQuery.Text.Trim(), 3) + "%'";
             }
             else
             {
-                dvVariety.RowFilter = "cLastNorm is not null";
+                dvVariety.RowFilter = "len(cNormNo)=7 AND cLastNorm is not null";
             }
             cbbVarietyQuery.DataSource = dvVariety;
             cbbVarietyQuery.DisplayMember = "cVarietyNorm";
@@ -1920,11 +1920,11 @@ namespace UI.FrmCK
             //绑定规格型号
             if (cbbVarietyQuery.Text.Trim() != "")
             {
-                dvNorm.RowFilter = "cLastName like '%" + cbbVarietyQuery.Text.Trim() + "%'";
+                dvNorm.RowFilter = "len(cNormNo)=10 AND cLastName like '%" + cbbVarietyQuery.Text.Trim().Replace("'", "''") + "%'";
             }
             else
             {
-                dvNorm.RowFilter = "cLastName is not null";
+                dvNorm.RowFilter = "len(cNormNo)=10 AND cLastName is not null";
             }
             cbbNormQuery.DataSource = dvNorm;
             cbbNormQuery.DisplayMember = "cVarietyNorm";

@@ -739,11 +739,11 @@ namespace UI.FrmCK
                 // Choosing a type narrows the variety list to entries whose cLastNorm begins with
                 // the type's first three characters. The variety text is then cleared, so a stale
                 // choice cannot remain.
-                dvVariety.RowFilter = "cLastNorm like '" + commonbase.Left(cbbTypeQuery.Text.Trim(), 3) + "%'";
+                dvVariety.RowFilter = "len(cNormNo)=7 and cArticles='" + txtArticles.Text.Trim() + "' and cLastNorm like '" + commonbase.Left(cbbTypeQuery.Text.Trim(), 3) + "%'";
             }
             else
             {
-                dvVariety.RowFilter = "cLastNorm is not null";
+                dvVariety.RowFilter = "len(cNormNo)=7 and cArticles='" + txtArticles.Text.Trim() + "' and cLastNorm is not null";
             }
             cbbVarietyQuery.DataSource = dvVariety;
             cbbVarietyQuery.DisplayMember = "cVarietyNorm";
@@ -761,11 +761,11 @@ namespace UI.FrmCK
             {
                 // Choosing a variety narrows the specification list to entries whose cLastName
                 // contains the chosen text.
-                dvNorm.RowFilter = "cLastName like '%" + cbbVarietyQuery.Text.Trim() + "%'";
+                dvNorm.RowFilter = "len(cNormNo)=10 and cArticles='" + txtArticles.Text.Trim() + "' and cLastName like '%" + cbbVarietyQuery.Text.Trim().Replace("'", "''") + "%'";
             }
             else
             {
-                dvNorm.RowFilter = "cLastName is not null";
+                dvNorm.RowFilter = "len(cNormNo)=10 and cArticles='" + txtArticles.Text.Trim() + "' and cLastName is not null";
             }
             cbbNormQuery.DataSource = dvNorm;
             cbbNormQuery.DisplayMember = "cVarietyNorm";

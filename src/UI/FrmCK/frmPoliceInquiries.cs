@@ -495,11 +495,11 @@ namespace UI.FrmCK
             {
                 // Picking a category narrows the type list to that category. Rebinding and
                 // clearing the text forces the user to pick a type again.
-                dvType.RowFilter = "cArticles='" + cbbArticlesQuery.Text.Trim() + "'";
+                dvType.RowFilter = "len(cNormNo)=3 AND cArticles='" + cbbArticlesQuery.Text.Trim() + "'";
             }
             else
             {
-                dvType.RowFilter = "cArticles is not null";
+                dvType.RowFilter = "len(cNormNo)=3 AND cArticles is not null";
             }
             cbbTypeQuery.DataSource = dvType;
             cbbTypeQuery.DisplayMember = "cLastNorm";
@@ -515,11 +515,11 @@ namespace UI.FrmCK
             {
                 // The item list is narrowed to norms whose cLastNorm starts with the first three
                 // characters of the chosen type.
-                dvVariety.RowFilter = "cLastNorm like '" + commonbase.Left(cbbTypeQuery.Text.Trim(), 3) + "%'";
+                dvVariety.RowFilter = "len(cNormNo)=7 AND cLastNorm like '" + commonbase.Left(cbbTypeQuery.Text.Trim(), 3) + "%'";
             }
             else
             {
-                dvVariety.RowFilter = "cLastNorm is not null";
+                dvVariety.RowFilter = "len(cNormNo)=7 AND cLastNorm is not null";
             }
             cbbVarietyQuery.DataSource = dvVariety;
             cbbVarietyQuery.DisplayMember = "cVarietyNorm";
@@ -535,11 +535,11 @@ namespace UI.FrmCK
             {
                 // The specification list is narrowed to entries whose cLastName contains the
                 // chosen item text.
-                dvNorm.RowFilter = "cLastName like '%" + cbbVarietyQuery.Text.Trim().Replace("'", "''") + "%'";
+                dvNorm.RowFilter = "len(cNormNo)=10 AND cLastName like '%" + cbbVarietyQuery.Text.Trim().Replace("'", "''") + "%'";
             }
             else
             {
-                dvNorm.RowFilter = "cLastName is not null";
+                dvNorm.RowFilter = "len(cNormNo)=10 AND cLastName is not null";
             }
             cbbNormQuery.DataSource = dvNorm;
             cbbNormQuery.DisplayMember = "cVarietyNorm";

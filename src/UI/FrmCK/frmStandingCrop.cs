@@ -484,11 +484,11 @@ namespace UI.FrmCK
             {
                 // Narrows the type list to the chosen category. An empty choice shows every row
                 // with a category.
-                dvType.RowFilter = "cArticles='" + SqlText(cbbArticlesQuery.Text.Trim()) + "'";
+                dvType.RowFilter = "len(cNormNo)=3 AND cArticles='" + SqlText(cbbArticlesQuery.Text.Trim()) + "'";
             }
             else
             {
-                dvType.RowFilter = "cArticles is not null";
+                dvType.RowFilter = "len(cNormNo)=3 AND cArticles is not null";
             }
             cbbTypeQuery.DataSource = dvType;
             cbbTypeQuery.DisplayMember = "cLastNorm";
@@ -503,11 +503,11 @@ namespace UI.FrmCK
             {
                 // Item names are kept when their cLastNorm starts with the three-character type
                 // prefix.
-                dvVariety.RowFilter = "cLastNorm like '" + SqlText(commonbase.Left(cbbTypeQuery.Text.Trim(), 3)) + "%'";
+                dvVariety.RowFilter = "len(cNormNo)=7 AND cLastNorm like '" + SqlText(commonbase.Left(cbbTypeQuery.Text.Trim(), 3)) + "%'";
             }
             else
             {
-                dvVariety.RowFilter = "cLastNorm is not null";
+                dvVariety.RowFilter = "len(cNormNo)=7 AND cLastNorm is not null";
             }
             cbbVarietyQuery.DataSource = dvVariety;
             cbbVarietyQuery.DisplayMember = "cVarietyNorm";
@@ -519,11 +519,11 @@ namespace UI.FrmCK
             if (cbbVarietyQuery.Text.Trim() != "")
             {
                 // Specifications are kept when their cLastName contains the chosen item name.
-                dvNorm.RowFilter = "cLastName like '%" + SqlText(cbbVarietyQuery.Text.Trim()) + "%'";
+                dvNorm.RowFilter = "len(cNormNo)=10 AND cLastName like '%" + SqlText(cbbVarietyQuery.Text.Trim()) + "%'";
             }
             else
             {
-                dvNorm.RowFilter = "cLastName is not null";
+                dvNorm.RowFilter = "len(cNormNo)=10 AND cLastName is not null";
             }
             cbbNormQuery.DataSource = dvNorm;
             cbbNormQuery.DisplayMember = "cVarietyNorm";

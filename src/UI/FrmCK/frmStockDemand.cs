@@ -475,11 +475,11 @@ namespace UI.FrmCK
                 // After the filter changes, the type list is rebound and its text cleared. This
                 // means no type is left selected without the user choosing one. An empty category
                 // shows every type that has a category.
-                dvType.RowFilter = @"cArticles='" + cbbArticlesQuery.Text.Trim().Replace("'", "''") + "'";
+                dvType.RowFilter = @"len(cNormNo)=3 AND cArticles='" + cbbArticlesQuery.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                dvType.RowFilter = @"cArticles is not null";
+                dvType.RowFilter = @"len(cNormNo)=3 AND cArticles is not null";
             }
             cbbTypeQuery.DataSource = dvType;
             cbbTypeQuery.DisplayMember = "cLastNorm";
@@ -494,11 +494,11 @@ namespace UI.FrmCK
             {
                 // Only the first three characters of the chosen type are used, as a prefix match
                 // on cLastNorm. This matches the way types are filtered in ShowInfo.
-                dvVariety.RowFilter = @"cLastNorm like '" + commonbase.Left(cbbTypeQuery.Text.Trim(), 3).Replace("'", "''") + "%'";
+                dvVariety.RowFilter = @"len(cNormNo)=7 AND cLastNorm like '" + commonbase.Left(cbbTypeQuery.Text.Trim(), 3).Replace("'", "''") + "%'";
             }
             else
             {
-                dvVariety.RowFilter = @"cLastNorm is not null";
+                dvVariety.RowFilter = @"len(cNormNo)=7 AND cLastNorm is not null";
             }
             cbbVarietyQuery.DataSource = dvVariety;
             cbbVarietyQuery.DisplayMember = "cVarietyNorm";
@@ -513,11 +513,11 @@ namespace UI.FrmCK
             {
                 // Specifications are matched to the chosen variety by substring on cLastName, not
                 // by code.
-                dvNorm.RowFilter = @"cLastName like '%" + cbbVarietyQuery.Text.Trim().Replace("'", "''") + "%'";
+                dvNorm.RowFilter = @"len(cNormNo)=10 AND cLastName like '%" + cbbVarietyQuery.Text.Trim().Replace("'", "''") + "%'";
             }
             else
             {
-                dvNorm.RowFilter = @"cLastName is not null";
+                dvNorm.RowFilter = @"len(cNormNo)=10 AND cLastName is not null";
             }
             cbbNormQuery.DataSource = dvNorm;
             cbbNormQuery.DisplayMember = "cVarietyNorm";

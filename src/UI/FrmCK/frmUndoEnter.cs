@@ -1853,11 +1853,11 @@ namespace UI.FrmCK
             {
                 // Narrows the type list to the chosen category. An empty choice shows every row
                 // that has a category.
-                dvType.RowFilter = "cArticles='" + cbbArticlesQuery.Text.Trim() + "'";
+                dvType.RowFilter = "len(cNormNo)=3 AND cArticles='" + cbbArticlesQuery.Text.Trim() + "'";
             }
             else
             {
-                dvType.RowFilter = "cArticles is not null";
+                dvType.RowFilter = "len(cNormNo)=3 AND cArticles is not null";
             }
             cbbTypeQuery.DataSource = dvType;
             cbbTypeQuery.DisplayMember = "cLastNorm";
@@ -1870,11 +1870,11 @@ namespace UI.FrmCK
             {
                 // Names are narrowed by the first 3 characters of the chosen type, which are its
                 // code prefix.
-                dvVariety.RowFilter = "cLastNorm like '" + commonbase.Left(cbbTypeQuery.Text.Trim(), 3) + "%'";
+                dvVariety.RowFilter = "len(cNormNo)=7 AND cLastNorm like '" + commonbase.Left(cbbTypeQuery.Text.Trim(), 3) + "%'";
             }
             else
             {
-                dvVariety.RowFilter = "cLastNorm is not null";
+                dvVariety.RowFilter = "len(cNormNo)=7 AND cLastNorm is not null";
             }
             cbbVarietyQuery.DataSource = dvVariety;
             cbbVarietyQuery.DisplayMember = "cVarietyNorm";
@@ -1886,11 +1886,11 @@ namespace UI.FrmCK
             if (cbbVarietyQuery.Text.Trim() != "")
             {
                 // Specs are narrowed by substring on cLastName.
-                dvNorm.RowFilter = "cLastName like '%" + cbbVarietyQuery.Text.Trim() + "%'";
+                dvNorm.RowFilter = "len(cNormNo)=10 AND cLastName like '%" + cbbVarietyQuery.Text.Trim().Replace("'", "''") + "%'";
             }
             else
             {
-                dvNorm.RowFilter = "cLastName is not null";
+                dvNorm.RowFilter = "len(cNormNo)=10 AND cLastName is not null";
             }
             cbbNormQuery.DataSource = dvNorm;
             cbbNormQuery.DisplayMember = "cVarietyNorm";

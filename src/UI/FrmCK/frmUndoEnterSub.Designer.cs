@@ -1544,11 +1544,11 @@ namespace UI.FrmCK
         {
             if (cbbTypeQuery.Text.Trim() != "")
             {
-                dvVariety.RowFilter = "cLastNorm like '" + commonbase.Left(cbbTypeQuery.Text.Trim(), 3) + "%'";
+                dvVariety.RowFilter = "len(cNormNo)=7 and cArticles='" + txtArticles.Text.Trim() + "' and cLastNorm like '" + commonbase.Left(cbbTypeQuery.Text.Trim(), 3) + "%'";
             }
             else
             {
-                dvVariety.RowFilter = "cLastNorm is not null";
+                dvVariety.RowFilter = "len(cNormNo)=7 and cArticles='" + txtArticles.Text.Trim() + "' and cLastNorm is not null";
             }
             cbbVarietyQuery.DataSource = dvVariety;
             cbbVarietyQuery.DisplayMember = "cVarietyNorm";
@@ -1560,11 +1560,11 @@ namespace UI.FrmCK
         {
             if (cbbVarietyQuery.Text.Trim() != "")
             {
-                dvNorm.RowFilter = "cLastName like '%" + cbbVarietyQuery.Text.Trim() + "%'";
+                dvNorm.RowFilter = "len(cNormNo)=10 and cArticles='" + txtArticles.Text.Trim() + "' and cLastName like '%" + cbbVarietyQuery.Text.Trim().Replace("'", "''") + "%'";
             }
             else
             {
-                dvNorm.RowFilter = "cLastName is not null";
+                dvNorm.RowFilter = "len(cNormNo)=10 and cArticles='" + txtArticles.Text.Trim() + "' and cLastName is not null";
             }
             cbbNormQuery.DataSource = dvNorm;
             cbbNormQuery.DisplayMember = "cVarietyNorm";

@@ -1016,9 +1016,9 @@ namespace UI.FrmCK
         private void cbbArticlesQuery_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cbbArticlesQuery.Text.Trim() != "")
-                dvType.RowFilter = "cArticles='" + cbbArticlesQuery.Text.Trim() + "'";
+                dvType.RowFilter = "len(cNormNo)=3 AND cArticles='" + cbbArticlesQuery.Text.Trim() + "'";
             else
-                dvType.RowFilter = "cArticles is not null";
+                dvType.RowFilter = "len(cNormNo)=3 AND cArticles is not null";
             cbbTypeQuery.DataSource = dvType;
             cbbTypeQuery.DisplayMember = "cLastNorm";
             cbbTypeQuery.Text = "";
@@ -1034,9 +1034,9 @@ namespace UI.FrmCK
                 return;
             }
             if (cbbTypeQuery.Text.Trim() != "")
-                dvVariety.RowFilter = "cLastNorm like '" + commonbase.Left(cbbTypeQuery.Text.Trim(), 3) + "%'";
+                dvVariety.RowFilter = "len(cNormNo)=7 AND cLastNorm like '" + commonbase.Left(cbbTypeQuery.Text.Trim(), 3) + "%'";
             else
-                dvVariety.RowFilter = "cLastNorm is not null";
+                dvVariety.RowFilter = "len(cNormNo)=7 AND cLastNorm is not null";
             dvVariety.Sort = "cVarietyNorm";
             System.Data.DataTable DtVariety = dvVariety.ToTable(true, "cVarietyNorm");
             cbbVarietyQuery.DataSource = DtVariety;
@@ -1054,9 +1054,9 @@ namespace UI.FrmCK
                 return;
             }
             if (cbbVarietyQuery.Text.Trim() != "")
-                dvNorm.RowFilter = "cLastName like '%" + cbbVarietyQuery.Text.Trim() + "%'";
+                dvNorm.RowFilter = "len(cNormNo)=10 AND cLastName like '%" + cbbVarietyQuery.Text.Trim().Replace("'", "''") + "%'";
             else
-                dvNorm.RowFilter = "cLastName is not null";
+                dvNorm.RowFilter = "len(cNormNo)=10 AND cLastName is not null";
             dvNorm.Sort = "cVarietyNorm";
             System.Data.DataTable DtNorm = dvNorm.ToTable(true, "cVarietyNorm");
             cbbNormQuery.DataSource = DtNorm;

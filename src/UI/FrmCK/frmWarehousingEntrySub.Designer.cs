@@ -1731,7 +1731,7 @@ namespace UI.FrmCK
         {
             if (this.cbbVarietyQuery.Text.Trim() != "")
             {
-                this.dvNorm.RowFilter = "len(cNormNo)=10 and cArticles='" + this.txtArticles.Text.Trim() + "' and cLastName like '%" + cbbVarietyQuery.Text.Trim() + "%'";
+                this.dvNorm.RowFilter = "len(cNormNo)=10 and cArticles='" + this.txtArticles.Text.Trim() + "' and cLastName like '%" + cbbVarietyQuery.Text.Trim().Replace("'", "''") + "%'";
             }
             else
             {
