@@ -1182,7 +1182,8 @@ namespace UI.FrmCK
                 txtCode.Focus();
                 return false;
             }
-            if (Convert.ToDecimal(txtQuantity.Text.Trim()) == 0)
+            decimal enteredQuantity;
+            if (!decimal.TryParse(txtQuantity.Text.Trim(), out enteredQuantity) || enteredQuantity == 0)
             {
                 commonbase.MessageBoxShowCheck("数量");
                 txtQuantity.Focus();
