@@ -1164,6 +1164,13 @@ namespace UI.FrmCK
         // 返回按钮
         private void tsUndo_Click(object sender, EventArgs e)
         {
+            // Unsaved approval changes are dropped by reloading the list.
+            if (DataAction == 4 || DataAction == 5)
+            {
+                chkKeep.Checked = false;
+                chkCheck.Checked = false;
+                ShowInfo();
+            }
             DataAction = 3;
             if (int.Parse(dgvTable.RowCount.ToString()) > 0)
             {

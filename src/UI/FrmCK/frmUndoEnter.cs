@@ -1190,6 +1190,13 @@ namespace UI.FrmCK
         private void tsUndo_Click(object sender, EventArgs e)
         {
             string sNormLeft;
+            // Unsaved approval changes are dropped by reloading the list.
+            if (DataAction == 4 || DataAction == 5)
+            {
+                chkKeep.Checked = false;
+                chkCheck.Checked = false;
+                ShowInfo();
+            }
             DataAction = 3;
 
             // Undo reloads the selected slip from the grid. With no slips, any unsaved lines are

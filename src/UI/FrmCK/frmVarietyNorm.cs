@@ -817,6 +817,12 @@ namespace UI.FrmCK
         #region 取消
         private void tsUndo_Click(object sender, EventArgs e)
         {
+            // Unsaved approval changes are dropped by reloading the list.
+            if (DataAction == 4)
+            {
+                chkCheck.Checked = false;
+                ShowInfo();
+            }
             DataAction = 3;
             if (int.Parse(dgvTable.RowCount.ToString()) > 0)//记录条数>0
             {
