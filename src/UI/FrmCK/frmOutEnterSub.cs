@@ -511,6 +511,8 @@ namespace UI.FrmCK
         private void tsQuery_Click(object sender, EventArgs e)
         {
             this.DataAction = 3;
+            this.pagemodel.PageIndex = 1;
+            this.tsPageIndex.Text = this.pagemodel.PageIndex.ToString();
             this.ClearText();
             this.ShowInfo();
         }

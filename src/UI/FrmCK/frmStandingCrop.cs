@@ -334,6 +334,8 @@ namespace UI.FrmCK
         private void tsQuery_Click(object sender, System.EventArgs e)
         {
             DataAction = 3;
+            pagemodel.PageIndex = 1;
+            tsPageIndex.Text = pagemodel.PageIndex.ToString();
             ShowInfo();
             this.ShowPower();
         }

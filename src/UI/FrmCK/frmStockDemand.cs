@@ -304,6 +304,8 @@ namespace UI.FrmCK
         private void tsQuery_Click(object sender, EventArgs e)
         {
             DataAction = 3;
+            pagemodel.PageIndex = 1;
+            tsPageIndex.Text = pagemodel.PageIndex.ToString();
             ShowInfo();
             ShowPower();
         }
