@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using Common;
 using Maticsoft.Model.Public;
@@ -305,12 +306,13 @@ namespace UI.FrmCK
                     strWhere += " AND iFinanceCheck = 0";
                 }
             }
-            // Both date limits include their end points and are applied only while the date box is
-            // ticked. The load step ticks it, so the first query covers today only.
+            // Both days are included, the last one whole, and the dates are written in the
+            // yyyyMMdd format. They apply only while the date box is ticked. The load step ticks
+            // it, so the first query covers today only.
             if (chkDate.Checked)
             {
-                strWhere += " AND dDate >= '" + commonbase.GetDateValue(dtpDateQuery1.Value) + "'";
-                strWhere += " AND dDate <= '" + commonbase.GetDateValue(dtpDateQuery3.Value) + "'";
+                strWhere += " AND dDate >= '" + commonbase.GetDateValue(dtpDateQuery1.Value).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
+                strWhere += " AND dDate < '" + commonbase.GetDateValue(dtpDateQuery3.Value).AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
             }
             if (cbbPayTypeQuery.Text.Trim() != "")
             {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using Maticsoft.BLL.Main;
 using Maticsoft.BLL.CK;
@@ -354,10 +355,10 @@ namespace UI.FrmCK
             //日期条件
             if (chkDate.Checked == true)
             {
-                // Both bounds are inclusive. ClearQueryText sets both pickers to Today at
-                // midnight.
-                str += " AND dDate >= '" + dtpDateQuery1.Value + "'";
-                str += " AND dDate <= '" + dtpDateQuery3.Value + "'";
+                // Both days are included. The dates are written in the yyyyMMdd format, and the
+                // upper bound includes the whole of the last day.
+                str += " AND dDate >= '" + dtpDateQuery1.Value.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
+                str += " AND dDate < '" + dtpDateQuery3.Value.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
             }
 
             // "所有数据" is sent as page size 0. Any other entry is parsed as a number, and an entry
