@@ -176,6 +176,13 @@ namespace Tests
             Assert.Equal(3, Items(frm).Length);
             Assert.False(Field<ToolStripItem>(frm, "tsSave").Enabled);
             Assert.Equal(3, Sheet(m).Length);
+
+            // 不预填盘点数时，输入的盘点数量按账面单价计金额
+            Click(frm, "tsModify");
+            Field<CheckBox>(frm, "chkActualQty").Checked = false;
+            a2 = Items(frm).Single(r => (string)r.Cells["cCode"].Value == m.A.Spec.cNormNo && Cell(r, "fIn02") == 2);
+            Count(a2, "6");
+            Assert.Equal(12.0, Cell(a2, "fTheActualQty03"));
         }
 
         [Fact]
@@ -263,6 +270,9 @@ namespace Tests
             Click(frm, "tsTop");
             Assert.Equal(2, Items(frm).Length);
             Click(frm, "tsBottom");
+            Assert.Single(Items(frm));
+            Key(frm, "tsPageIndex", "");   // 清空页码再回车：留在当前页
+            Assert.Equal("2", Field<ToolStripItem>(frm, "tsPageIndex").Text);
             Assert.Single(Items(frm));
             Key(frm, "tsPageIndex", "1");
             Assert.Equal(2, Items(frm).Length);

@@ -129,12 +129,19 @@ namespace Tests
             string name = "出货商" + Uid();
             Shipmenter(name);
             frmShipmenterInfo frm = FromMenu<frmShipmenterInfo>();
-            Select(frm, "cShipmenter", name);
+            PageSize(frm, "所有数据");
+            Click(frm, "tsQuery");
+            // 按编号倒序排列后再单击这个出货商：表格行号和数据行号不再相同
+            DataGridView grid = Field<DataGridView>(frm, "dgvTable");
+            grid.Sort(grid.Columns["iSIID"], System.ComponentModel.ListSortDirection.Descending);
+            ClickCell(frm, "cShipmenter", grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["cShipmenter"].Value == name).Index);
             Click(frm, "tsModify");
             Type(frm, "txtTel", "0311-1234567");
             Click(frm, "tsSave");
             Assert.Equal("0311-1234567", Value("SELECT cTel FROM CK_T_ShipmenterInfo WHERE cShipmenter = '" + name + "'"));
+            Assert.Single(Shown(frm).Select("cShipmenter = '" + name + "'"));
             Click(frm, "tsDel");
+            Assert.Empty(Shown(frm).Select("cShipmenter = '" + name + "'"));
             Assert.Equal(new[] { "修改成功，共1条记录！", "您确定要删除当前数据吗？", "删除成功，共1条记录！" }, Messages.ToArray());
             Assert.Equal(2, Value("SELECT iStoreMark FROM CK_T_ShipmenterInfo WHERE cShipmenter = '" + name + "'"));
         }

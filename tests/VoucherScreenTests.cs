@@ -153,10 +153,16 @@ namespace Tests
             // 出库、退货：超出这条入库明细现存量（10）的数量被拒绝，对话框留着改成 4
             Line(frm, "btnAdd", Pick(spec.cNormNo, "4", menu == Receipts ? null : "11"));
             Click(frm, "tsSave");
+            if (menu == Receipts)
+            {
+                Type(frm, "cbbVendor", "华北");   // 只是供货单位名称的开头
+                Click(frm, "tsSave");
+            }
             FillHeader(frm, true);
             Click(frm, "tsSave");
 
             var expected = new System.Collections.Generic.List<string> { "[" + field + "]不能为空或输入不正确，请重新输入！", "增加成功，共1条记录！" };
+            if (menu == Receipts) expected.Insert(1, "供货单位输入不正确，请重新选择！");
             if (menu != Receipts) expected.Insert(0, "数量超出现有量，请重新输入！");
             Assert.Equal(expected, Messages);
             Assert.Equal(Header(menu, Id(frm)).Rows[0]["cNo"], Grid(frm).Rows[0].Cells["cNo"].Value);
@@ -224,6 +230,10 @@ namespace Tests
             Assert.Equal(1, Grid(frm).Rows.Count);
             Assert.Equal(id, Id(frm));
 
+            // 勾了审核又撤销：这一勾不留到下次审核
+            Click(frm, "tsCheckCK");
+            ClickCell(Grid(frm), "iKeeperCheck", 0, "OnCellContentClick");
+            Click(frm, "tsUndo");
             Approve(frm, "tsCheckCK", "iKeeperCheck");
             Assert.Equal(new object[] { 1, "测试员" }, new[] { Header(menu, id).Rows[0]["iKeeperCheck"], Header(menu, id).Rows[0]["cKeeperCheck"] });
             string no = Grid(frm).Rows[0].Cells["cNo"].Value.ToString();
