@@ -2,19 +2,17 @@
 -- 公司、界面权限，以及各界面下拉列表需要的初始数据。
 -- 写给 SQL Server 的替代库 MariaDB（sql_mode MSSQL）：双引号是标识符，字符串用单引号。
 --
--- 约定（database.md 第 0 节）：
+-- 约定：
 --   * DataAction 0 增加、1 修改、2 删除；有 iStoreMark 的表删除即 iStoreMark = 2，读取时 iStoreMark <> 2。
 --   * 存储过程最后一条增删改语句的影响行数就是 DAL 得到的 rowsAffected：做成了 > 0；
 --     重名被拒绝时不执行任何增删改语句，得 0，界面提示“已存在”。
 --   * 过程参数与列同名，过程内列名一律带表别名。
 --   * 没有 iStoreMark 的柜号、物品类别、单位、仓库转换由 DAL 的 DataAdapter 直接增删改，id 由客户端给出。
---
--- 未定问题的处理（database.md 第 7 节）：
---   Q3 重名规则：使用单位按 cShipmenter；使用对象按 (cProjectType, cProject)；供货单位按 cClientName，
+--   重名规则：使用单位按 cShipmenter；使用对象按 (cProjectType, cProject)；供货单位按 cClientName，
 --      都只比较未删除的记录，且不分站点（入库、退货界面按名称找供货单位编码，名称必须唯一）。
---   Q3 供货单位编码 cClientNo：由过程生成，全表（不分站点）已有纯数字编码的最大值 + 1，补足 5 位，如 00001；
+--   供货单位编码 cClientNo：由过程生成，全表（不分站点）已有纯数字编码的最大值 + 1，补足 5 位，如 00001；
 --      修改时编码不变。
---   Q8 CK_T_WarehouseConversion：没有代码读取它，只建表，不放初始数据。
+--   CK_T_WarehouseConversion：没有代码读取它，只建表，不放初始数据。
 --   供货单位的 dEstablishment / dChange：模型默认值 DateTime.MinValue，早于 1753-01-01（SQL Server datetime
 --      的下限）的日期按未填写存 NULL。
 --   供货单位修改、删除按 iVIID 定位；传了 cSubstationNo 时还要求站点一致。

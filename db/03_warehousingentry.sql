@@ -1,18 +1,18 @@
 -- 入库单（主表 CK_T_WarehousingEntry、明细 CK_T_WarehousingEntrySub）及库存的计算规则。
 -- 写给 SQL Server 的替代库 MariaDB（sql_mode MSSQL）：双引号是标识符，字符串用单引号。
 --
--- 库存（database.md 第 7 节 Q1 的处理）：
+-- 库存：
 --   * 库存不另存计数，全部由明细算出：一条入库明细的现存量 = 入库数量 − 出库数量 − 退货数量。
 --     出库、退货明细用 iInventory = 0、bInventory = 入库明细 bWESID 指向它（与 DAL 的 Out() 相同的口径），
 --     只算明细和主表都未删除的行；删除出库、退货明细（iStoreMark = 2）即恢复库存，重复删除不再改变任何数据，
 --     同一数量永远只算一次。视图和过程都通过下面三个函数取数，口径只有一处。
 --   * 未审核的单据也计入（出库选货界面和库存一览都不按审核过滤，未审核的出库也必须占用库存，否则会超发）。
---   * Q1 的 fQuantityPd（CK_V_WarehousingEntrySub_01）= 退货数量；fQuantytyPd（_02、CK_V_VarietyNorm04）= 现存量。
---   * 站点（Q9）：ID 全库唯一（AUTO_INCREMENT），出库选货界面不按站点过滤，所以按 bInventory 计算，不分站点。
--- 单号（Q3）：入库 RK、出库 CK、退货 TH + 单据日期 yyyyMMdd + 当日 4 位流水，如 RK202401150001；
+--   * fQuantityPd（CK_V_WarehousingEntrySub_01）= 退货数量；fQuantytyPd（_02、CK_V_VarietyNorm04）= 现存量。
+--   * 站点：ID 全库唯一（AUTO_INCREMENT），出库选货界面不按站点过滤，所以按 bInventory 计算，不分站点。
+-- 单号：入库 RK、出库 CK、退货 TH + 单据日期 yyyyMMdd + 当日 4 位流水，如 RK202401150001；
 --   定长、按时间排序（界面按字符串比较区间、按 cNo desc 排序）；全表唯一，不分站点，删除的单号不再使用。
--- 单据日期（database.md 0.9）：只存日期部分，这样 dDate <= '结束日 00:00' 的条件也包含结束日当天。
--- 主表修改、删除（Q6 及 3.1）：已审核（仓管或财务）的单据不能修改、删除；入库单已有出库或退货时不能删除；
+-- 单据日期：只存日期部分，这样 dDate <= '结束日 00:00' 的条件也包含结束日当天。
+-- 主表修改、删除：已审核（仓管或财务）的单据不能修改、删除；入库单已有出库或退货时不能删除；
 --   明细的单条删除同时按剩余明细重算主表 fTotal（界面只改了表格里的合计），所以它的影响行数是 2（明细和主表）。
 -- 影响行数：MariaDB 报告过程中所有增删改的行数之和（与 SQL Server 不用 NOCOUNT 时相同），做成了 > 0，拒绝时 0。
 

@@ -4,7 +4,7 @@
 -- 与出库单（04）相同的参数和做法：一条退货明细从一条入库明细的库存里退（iInventory = 0，
 -- bInventory = 入库明细 bWESID），增加时数量不能超过现存量，删除即恢复库存；盘点把退货算作负的入库。
 -- cUseFirm = 退货单位（供货单位名称，最长 255），cUser = 付款方式。单号 TH + yyyyMMdd + 4 位流水。
--- 未定问题 Q4（database.md 第 7 节）：退货界面按物品筛选主表时用的是 CK_V_OutEnterSub_01
+-- 退货界面按物品筛选主表时用的是 CK_V_OutEnterSub_01
 -- （UI/frmUndoEnter.cs:633）。这里让该视图同时包含出库和退货明细，并让退货单的 bOEID 从 1000000001 开始，
 -- 与出库单的 bOEID 不重叠，这样两个界面的 "bOEID IN (select bOEID from CK_V_OutEnterSub_01 ...)" 都只匹配
 -- 自己的单据。

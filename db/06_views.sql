@@ -1,17 +1,17 @@
--- 单据、库存和报表的视图（database.md 第 2 节）。建在 01-05 的表之后。
+-- 单据、库存和报表的视图。建在 01-05 的表之后。
 -- 写给 SQL Server 的替代库 MariaDB（sql_mode MSSQL）：双引号是标识符，字符串用单引号。
 --
--- 约定与未定问题的处理：
+-- 约定：
 --   * 每个视图一行对应一条单据或明细，从不按关联表放大行数：供货单位名称、类别顺序、类型名称等都用取一行的
 --     标量子查询，即使关联表里有重复的编码或名称，库存也不会被算两次。
 --   * iStoreMark：明细视图给出“明细或其主表已删除时为 2”，调用方的 iStoreMark <> 2 因而也排除了已删除单据的明细。
 --   * 库存口径见 03：fQuantityOut = 出库数量，fQuantityPd（_01）= 退货数量，fQuantytyPd（_02、VarietyNorm04）= 现存量。
 --     _01、_02 含已出完的明细和未审核的单据（库存一览有“无现存量的数据”“未审核数据”筛选）。
---   * 站点（Q9）：视图包含所有站点，调用方需要时按 cSubstationNo 过滤；ID 全库唯一，分页的 pkFld 可用。
---   * Q7 iType：物品类别在 CK_T_ItemTypes 中的 id（即类别下拉列表的顺序），按 cArticles = cItemTypesName 取得。
---   * Q8 iArticlesOrder 同 iType；iPayTypeOrder 是付款方式在入库界面下拉列表中的顺序
+--   * 站点：视图包含所有站点，调用方需要时按 cSubstationNo 过滤；ID 全库唯一，分页的 pkFld 可用。
+--   * iType：物品类别在 CK_T_ItemTypes 中的 id（即类别下拉列表的顺序），按 cArticles = cItemTypesName 取得。
+--   * iArticlesOrder 同 iType；iPayTypeOrder 是付款方式在入库界面下拉列表中的顺序
 --     （UI/frmWarehousingEntry.cs:787-789：转帐 1、现金 2、仓库转换 3，其它 9）。
---   * Q4 CK_V_OutEnterSub_01 同时包含出库和退货明细（见 05 的说明）。
+--   * CK_V_OutEnterSub_01 同时包含出库和退货明细（见 05 的说明）。
 
 -- 入库单主表 + 供货单位名称（入库单列表；审核保存按 bWEID、cSubstationNo 写回主表）
 CREATE OR REPLACE VIEW CK_V_WarehousingEntry_01 AS

@@ -7,7 +7,7 @@
 -- 界面的数据来源（DAL 直接写的 SQL）：GetListInsert 读上期本表的账面数（iType 0）、本期入库（CK_V_WarehousingEntrySub_02，
 -- iType 1）和本期退货（CK_V_UndoEnterSub_02，负数）；GetListOut 读本期出库（CK_V_OutEnterSub_02）；
 -- GetListPdDate 列出已有的期间。
--- 未定问题 Q2（fDifference01..03 界面只显示、从不计算，新行传 NULL，修改时传回读到的旧值）：差异 = 实盘 − 账面，
+-- fDifference01..03 界面只显示、从不计算，新行传 NULL，修改时传回读到的旧值。差异 = 实盘 − 账面，
 -- 每次写入都由触发器按本行重算：01 = 实盘数量 − 账面数量，02 = 单价（实盘单价，没有时用账面单价），
 -- 03 = 实盘金额 − 账面金额；没有实盘数时为 NULL。
 -- dRuDate 没有给出时取当前时间。
