@@ -369,8 +369,8 @@ namespace UI.FrmCK
             }
             else
             {
-                int pageSize;
-                if (!int.TryParse(tsPageSize.Text, out pageSize) || pageSize <= 0)
+                int iPageSize;
+                if (!int.TryParse(tsPageSize.Text, out iPageSize) || iPageSize <= 0)
                 {
                     tsPageSize.Text = "50";
                 }
@@ -710,10 +710,10 @@ namespace UI.FrmCK
             {
                 // The typed page is parsed as an integer, and ShowInfo clamps it to the valid
                 // range.
-                int pageIndex;
-                if (int.TryParse(tsPageIndex.Text, out pageIndex))
+                int iPageIndex;
+                if (int.TryParse(tsPageIndex.Text, out iPageIndex))
                 {
-                    pagemodel.PageIndex = pageIndex;
+                    pagemodel.PageIndex = iPageIndex;
                 }
                 else
                 {

@@ -1840,9 +1840,9 @@ namespace UI.FrmCK
             {
                 // Pressing Enter jumps to the typed page; ShowInfo clamps values below 1 or past
                 // the last page.
-                int iPage;
-                int.TryParse(tsPageIndex.Text, out iPage);
-                pagemodel.PageIndex = iPage;
+                int iPageIndex;
+                int.TryParse(tsPageIndex.Text, out iPageIndex);
+                pagemodel.PageIndex = iPageIndex;
                 ShowInfo();
             }
             else

@@ -217,8 +217,8 @@ namespace UI.FrmCK
             // A zero quantity is refused here. A quantity above stock is refused by the next
             // check, so an accepted line has a quantity greater than zero and no larger than
             // on-hand stock.
-            decimal enteredQuantity;
-            if (!decimal.TryParse(txtQuantity.Text.Trim(), out enteredQuantity) || enteredQuantity == 0)
+            decimal dQuantity;
+            if (!decimal.TryParse(txtQuantity.Text.Trim(), out dQuantity) || dQuantity == 0)
             {
                 commonbase.MessageBoxShowCheck("数量");
                 txtQuantity.Focus();
@@ -326,8 +326,8 @@ namespace UI.FrmCK
             {
                 // Blank or non-numeric page-size text other than the "all data" item, and values
                 // of zero or less, are reset to 50.
-                int pageSize;
-                if (!int.TryParse(tsPageSize.Text, out pageSize) || pageSize <= 0)
+                int iPageSize;
+                if (!int.TryParse(tsPageSize.Text, out iPageSize) || iPageSize <= 0)
                 {
                     tsPageSize.Text = "50";
                 }
@@ -701,9 +701,9 @@ namespace UI.FrmCK
             {
                 // Empty or unparsable text gives 0, which ShowInfo raises to 1. ShowInfo clamps
                 // values that are out of range.
-                int pageIndex;
-                int.TryParse(tsPageIndex.Text, out pageIndex);
-                pagemodel.PageIndex = pageIndex;
+                int iPageIndex;
+                int.TryParse(tsPageIndex.Text, out iPageIndex);
+                pagemodel.PageIndex = iPageIndex;
                 ShowInfo();
                 return;
             }

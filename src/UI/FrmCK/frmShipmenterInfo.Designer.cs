@@ -1290,7 +1290,8 @@ namespace UI.FrmCK
             if (e.KeyChar == 13)
             {
                 int iPageIndex;
-                pagemodel.PageIndex = int.TryParse(tsPageIndex.Text, out iPageIndex) ? iPageIndex : 0;
+                int.TryParse(tsPageIndex.Text, out iPageIndex);
+                pagemodel.PageIndex = iPageIndex;
                 ShowInfo();
             }
             else

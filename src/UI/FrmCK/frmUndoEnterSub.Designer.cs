@@ -1182,8 +1182,8 @@ namespace UI.FrmCK
                 txtCode.Focus();
                 return false;
             }
-            decimal enteredQuantity;
-            if (!decimal.TryParse(txtQuantity.Text.Trim(), out enteredQuantity) || enteredQuantity == 0)
+            decimal dQuantity;
+            if (!decimal.TryParse(txtQuantity.Text.Trim(), out dQuantity) || dQuantity == 0)
             {
                 commonbase.MessageBoxShowCheck("数量");
                 txtQuantity.Focus();
