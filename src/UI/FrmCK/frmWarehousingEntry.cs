@@ -2313,8 +2313,8 @@ namespace UI.FrmCK
         // 4.2、显示当前行,台头
         private void ShowInfo(int iRow)
         {
-            // Callers pass -1 for a header-row click; that value is ignored here, so the fields
-            // keep the previous voucher.
+            // A negative index, as a header-row click gives, is ignored here, so the fields keep
+            // the previous voucher.
             if (iRow >= 0)
             {
                 txtNo.Tag = dgvTable.Rows[iRow].Cells["bWEID"].Value.ToString();
