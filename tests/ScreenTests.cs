@@ -244,6 +244,8 @@ namespace Tests
             Click(frm, "tsDel");
             Assert.Equal(new[] { "确定要审核当前数据吗？", "审核成功，共1条记录！", "编号：[" + spec.cNormNo + "]已审核，不能进行修改操作！", "编号：[" + spec.cNormNo + "]已审核，不能进行删除操作！" }, Messages.ToArray());
             Assert.Equal(new object[] { 1, User }, Db("SELECT iCheck, cCheckName FROM CK_T_VarietyNorm WHERE iNormID = " + spec.iNormID).Rows[0].ItemArray);
+            Query(frm, "cbbNormQuery", "无" + u); // 没有数据时不能审核
+            Assert.False(Field<ToolStripItem>(frm, "tsCheck").Enabled);
         }
 
         /// <summary>一般帐套（ID 大于 0）不能存没有上级的类型，也不能审核类型</summary>

@@ -215,13 +215,13 @@ namespace UI.FrmCK
                     ShowReadOnly(true);
                     tsCopy.Enabled = modelMain.bAdd;
                     tsAdd.Enabled = modelMain.bAdd;
-                    // Modify and delete need a current row.
+                    // Modify, delete and approval need a current row.
                     if (dgvTable.Rows.Count >= 1)
                     {
                         tsModify.Enabled = modelMain.bModify; tsDel.Enabled = modelMain.bDelete;
+                        tsCheck.Enabled = modelMain.bCheck;
                     }
                     tsQuery.Enabled = modelMain.bQuery;
-                    tsCheck.Enabled = modelMain.bCheck;
                     tsPrint.Enabled = modelMain.bPrint;tsPreview.Enabled = modelMain.bPrint;
                     tsExcel.Enabled = modelMain.bExcel;
                     tsTop.Enabled = true; tsLeft.Enabled = true; tsRight.Enabled = true; tsBottom.Enabled = true;         
