@@ -240,6 +240,9 @@ namespace Tests
             Click(frm, "tsCheck");
             Field<CheckBox>(frm, "chkCheck").Checked = true;
             Click(frm, "tsSave");
+            Click(frm, "tsAdd"); // 清空编辑区时“审核全选”复位，不改表格里的审核
+            Assert.Equal(1, Convert.ToInt32(Shown(frm).Rows[0]["iCheck"]));
+            Click(frm, "tsUndo");
             Click(frm, "tsModify");
             Click(frm, "tsDel");
             Assert.Equal(new[] { "确定要审核当前数据吗？", "审核成功，共1条记录！", "编号：[" + spec.cNormNo + "]已审核，不能进行修改操作！", "编号：[" + spec.cNormNo + "]已审核，不能进行删除操作！" }, Messages.ToArray());

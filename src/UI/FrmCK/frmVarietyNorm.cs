@@ -1081,6 +1081,9 @@ namespace UI.FrmCK
         /// </summary>
         private void chkCheck_CheckedChanged(object sender, EventArgs e)
         {
+            // Only approval mode edits the grid; ClearText also resets the box in other modes.
+            if (DataAction != 4)
+                return;
             bool bAdmit = true;
             // A positive archive ID marks a non-administrator account, the same test Save uses to
             // refuse entries without a parent.
